@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace QuaveVex
+{
+    public struct structModuleIP
+    {
+        public string IpAddress;
+    }
+}

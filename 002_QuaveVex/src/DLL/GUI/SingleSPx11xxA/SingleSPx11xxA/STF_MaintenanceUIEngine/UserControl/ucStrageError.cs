@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace QuaveVex
+{
+    public partial class ucStrageError : UserControl
+    {
+        public ucStrageError()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using System.Net.Sockets;
+using OutputHelper;
+using MpsUpgrade;
+
+namespace QuaveVex
+{
+    public partial class ucMpsSetTarget : UserControl
+    {
+        public ucMpsSetTarget()
+        {
+            InitializeComponent();
+        }
+
+        public LabelControl MpsSetModTrgLabel
+        {
+            get{ return lblSetTrg; }
+        }
+    }
+}
