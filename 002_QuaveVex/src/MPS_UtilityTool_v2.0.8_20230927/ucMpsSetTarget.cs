@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Net.Sockets;
-using OutputHelper;
 using MpsUpgrade;
 
 namespace QuaveVex

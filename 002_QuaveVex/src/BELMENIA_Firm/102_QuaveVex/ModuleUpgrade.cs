@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Net.NetworkInformation;
 using System.Diagnostics;
 
-using QuaveVex.Properties;
 
 namespace QuaveVex
 {

@@ -1,9 +1,8 @@
-using Common;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
-using NIVISA;
+using static QuaveVex.NIVISA;
 using System.Windows.Forms;
 using System.Threading;
 
@@ -139,7 +138,7 @@ namespace QuaveVex
             ComOpenData ComData = ComOpenParam[nIndex];
 
             // --- Log 檔 ---
-            if (!Common.Common.FindFirstModuleNo(ref ComOpenParam, ref FirstModuleNo)) { return; }
+            if (!Common.FindFirstModuleNo(ref ComOpenParam, ref FirstModuleNo)) { return; }
             if (!NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "MFSERIAL?", out strStrings))
             {
                 strStrings = "unknown";

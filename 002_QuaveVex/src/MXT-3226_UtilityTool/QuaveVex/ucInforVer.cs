@@ -1,4 +1,4 @@
-using NIVISA;
+using static QuaveVex.NIVISA;
 using System;
 using System.ComponentModel;
 
