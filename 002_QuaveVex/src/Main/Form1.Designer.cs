@@ -16,7 +16,9 @@ namespace QuaveVex
         #region Windows Form Designer generated code
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.trvUnit = new System.Windows.Forms.TreeView();
+            this.tmrRedraw = new System.Windows.Forms.Timer(this.components);
             this.flpButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlScreen = new System.Windows.Forms.Panel();
             this.btnSearch = new System.Windows.Forms.Button();
@@ -61,7 +63,7 @@ namespace QuaveVex
             //
             // btnSearch
             //
-            this.btnSearch.Enabled = false;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(150, 28);
             this.btnSearch.TabIndex = 0;
@@ -165,6 +167,12 @@ namespace QuaveVex
             this.pnlScreen.Name = "pnlScreen";
             this.pnlScreen.TabIndex = 2;
             //
+            // tmrRedraw
+            //
+            this.tmrRedraw.Enabled = true;
+            this.tmrRedraw.Interval = 500;
+            this.tmrRedraw.Tick += new System.EventHandler(this.tmrRedraw_Tick);
+            //
             // Form1
             //
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -174,6 +182,7 @@ namespace QuaveVex
             this.Controls.Add(this.flpButtons);
             this.Name = "Form1";
             this.Text = StringResources.APPLICATIN_TITLE;
+            this.Shown += new System.EventHandler(this.Form1_Shown);
             this.flpButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -182,6 +191,7 @@ namespace QuaveVex
         private System.Windows.Forms.TreeView trvUnit;
         private System.Windows.Forms.FlowLayoutPanel flpButtons;
         private System.Windows.Forms.Panel pnlScreen;
+        private System.Windows.Forms.Timer tmrRedraw;
         private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Button btnMaintenanceInfo;
         private System.Windows.Forms.Button btnNetworkSetup;

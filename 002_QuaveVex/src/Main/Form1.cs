@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
@@ -106,7 +107,263 @@ namespace QuaveVex
         public Form1()
         {
             InitializeComponent();
+            ParamData.ConnectIf = "IPv4";
+            ParamData.FtpComAc = GetSetting("FtpAccount", "");
+            ParamData.FtpComPw = GetSetting("FtpPassword", "");
         }
+
+        #region --- Search ---
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+            SearchUnits();
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            Array.Resize(ref IP_BUF, 0);
+            Array.Resize(ref IP_BUF_Port, 0);
+            SearchUnits();
+        }
+
+        /// <summary>
+        /// Finds the instruments (VXI-11 discovery when IP_BUF is empty), asks each address who it is
+        /// and groups the modules into units
+        /// </summary>
+        public void SearchUnits()
+        {
+            FormSearch_Cancel = 0;
+            MainFormEnable(false);
+            pnlScreen.Controls.Clear();
+            formStop dlg = new formStop();
+            dlg.dispTitle("Searching for instruments");
+            dlg.Show();
+            Application.DoEvents();
+
+            // VXI-11 discovery: waits for issue 4
+            WriteTraceLog("Form1", "SearchUnits", "found " + string.Join(",", IP_BUF));
+
+            List<structUnit> units = new List<structUnit>();
+            for (int i = 0; i < IP_BUF.Length; i++)
+            {
+                Application.DoEvents();
+                if (dlg.flagStop)
+                {
+                    FormSearch_Cancel = 1;
+                    break;
+                }
+                dlg.dispProgress(IP_BUF[i], i, IP_BUF.Length);
+                ReadModule(IP_BUF[i], units);
+            }
+            NIVISA.Instatnce.ComClose_processed();
+            dlg.Close();
+
+            UnitParam = units.ToArray();
+            ParamData.UnitCnt = UnitParam.Length;
+            DrawUnitTree();
+            MainFormEnable(true);
+            if (FormSearch_Cancel == 0 && UnitParam.Length == 0)
+            {
+                MessageBox.Show(StringResources.MSG_017, StringResources.MSG_BOX_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Reads one address and puts its module into the unit of its chassis serial
+        /// </summary>
+        private static void ReadModule(string address, List<structUnit> units)
+        {
+            NIVISA.ComOpenData data = new NIVISA.ComOpenData();
+            data.ConnectIf = ParamData.ConnectIf;
+            data.IpAddress = address;
+            data.ModuleNo = 999;
+            Dictionary<string, string> q = new Dictionary<string, string>();
+            foreach (string key in new string[] { "MFSERIAL?", "SYSSLOT?", "SYSSERIAL?", "SYSVER?", "SYSINFO?", "MFINFO?",
+                "GPIBADDR?", "TRM?", "DELM?", "IPVER?", "IPV4_TYPE?", "IPV4_STATIC_ADDR_ALLMODULE?", "IPV4_STATIC_SUBNETMASK?",
+                "IPV4_STATIC_DEFAULTGATEWAY?", "IPV4_DNS_AUTO_SW?", "IPV4_DNS_PRIMARY?", "IPV4_DNS_SECONDARY?", "IPV4_CURRENT_SUBNETMASK?",
+                "IPV4_CURRENT_DEFAULTGATEWAY?", "IPV6_TYPE?", "IPV6_STATIC_ADDR_ALLMODULE?", "IPV6_STATIC_DEFAULTROUTER?",
+                "IPV6_DNS_AUTO_SW?", "IPV6_DNS_PRIMARY?", "IPV6_DNS_SECONDARY?", "IPV6_CURRENT_ADDR?", "IPV6_CURRENT_DEFAULTROUTER?",
+                "HOSTNAME?", "DOMAINNAME?" })
+            {
+                q.Add(key, "");
+            }
+            Dictionary<string, string> args = new Dictionary<string, string> { { "SYSINFO?", "2" }, { "MFINFO?", "6" } };
+            int slot;
+            if (!NIVISA.Instatnce.ComAutoDict(data, NIVISA.ComAutoType.eQUERY, q, args) || !int.TryParse(q["SYSSLOT?"], out slot) || slot < 1 || slot > 4)
+            {
+                WriteTraceLog("Form1", "ReadModule", address + " is no module");
+                return;
+            }
+
+            int u = units.FindIndex(x => x.UnitSn == q["MFSERIAL?"]);
+            if (u < 0)
+            {
+                structUnit unit = new structUnit();
+                unit.UnitEnable = 1;
+                unit.UnitSn = q["MFSERIAL?"];
+                string[] fpga = q["MFINFO?"].Split('/');
+                unit.FpgaVer = (fpga.Length > 1) ? fpga[1] : "";
+                unit.IPVER = q["IPVER?"];
+                unit.DhcpUseFlag = (q["IPV4_TYPE?"] == "DHCP") ? 1 : 0;
+                unit.SubNetMask = q["IPV4_STATIC_SUBNETMASK?"];
+                unit.DefaultGateway = q["IPV4_STATIC_DEFAULTGATEWAY?"];
+                unit.DnsUseFlag = (q["IPV4_DNS_AUTO_SW?"] == "ON") ? 1 : 0;
+                unit.DnsAddress1 = q["IPV4_DNS_PRIMARY?"];
+                unit.DnsAddress2 = q["IPV4_DNS_SECONDARY?"];
+                unit.DhcpUseFlagV6 = Array.IndexOf(new string[] { "STATIC", "RA_EUI64", "RA_RANDOM", "DHCPV6" }, q["IPV6_TYPE?"]);
+                unit.DefaultRouterV6 = q["IPV6_STATIC_DEFAULTROUTER?"];
+                unit.DnsUseFlagV6 = (q["IPV6_DNS_AUTO_SW?"] == "ON") ? 1 : 0;
+                unit.DnsAddress1V6 = q["IPV6_DNS_PRIMARY?"];
+                unit.DnsAddress2V6 = q["IPV6_DNS_SECONDARY?"];
+                unit.DnsHostName = q["HOSTNAME?"];
+                unit.DnsDomainName = q["DOMAINNAME?"];
+                unit.FtpAccount = "";
+                unit.FtpPassword = "";
+                unit.SubNetMask_Current = q["IPV4_CURRENT_SUBNETMASK?"];
+                unit.DefaultGateway_Current = q["IPV4_CURRENT_DEFAULTGATEWAY?"];
+                unit.DefaultRouterV6_Current = Current_Cnv(q["IPV6_CURRENT_DEFAULTROUTER?"]);
+                string[] v6 = q["IPV6_CURRENT_ADDR?"].Split('/');
+                unit.PrefixLengthV6_Current = (v6.Length > 1) ? v6[1] : "";
+                unit.PrefixLengthV6 = "";
+                unit.ModuleParam = new structModule[4];
+                string[] v4Static = q["IPV4_STATIC_ADDR_ALLMODULE?"].Split(',');
+                string[] v6Static = q["IPV6_STATIC_ADDR_ALLMODULE?"].Split(',');
+                for (int i = 0; i < 4; i++)
+                {
+                    structModule m = new structModule();
+                    m.IpAddress = (i < v4Static.Length) ? v4Static[i].Trim('"') : "";
+                    string[] addr6 = ((i < v6Static.Length) ? v6Static[i].Trim('"') : "").Split('/');
+                    m.IpAddressV6 = addr6[0];
+                    if (addr6.Length > 1)
+                    {
+                        unit.PrefixLengthV6 = addr6[1];
+                    }
+                    m.IpAddress_Current = m.IpAddressV6_Current = m.Old_IpAddress = m.Terminator = m.Delimiter = m.ModuleSn = m.ModuleName = m.SYSVER = "";
+                    m.UpgradeParam.FTPStatus = m.UpgradeParam.PingDisConnectStatus = m.UpgradeParam.PingConnectStatus = "";
+                    m.UpgradeParam.AfterPingCommandStatus = m.UpgradeParam.ResultCode = m.UpgradeParam.ResultMsg = "";
+                    m.UpgradeParam.PackageVer = m.UpgradeParam.FpgaVer = "";
+                    unit.ModuleParam[i] = m;
+                }
+                units.Add(unit);
+                u = units.Count - 1;
+            }
+
+            structModule module = units[u].ModuleParam[slot - 1];
+            module.IpAddress_Current = address;
+            module.Old_IpAddress = address;
+            module.IpAddressV6_Current = Current_Cnv(q["IPV6_CURRENT_ADDR?"].Split('/')[0]);
+            int.TryParse(q["GPIBADDR?"], out module.GpibAddress);
+            module.Terminator = q["TRM?"];
+            module.Delimiter = q["DELM?"];
+            module.ModuleSn = q["SYSSERIAL?"];
+            module.ModuleName = q["SYSINFO?"];
+            module.SYSVER = q["SYSVER?"];
+            units[u].ModuleParam[slot - 1] = module;
+        }
+        #endregion
+
+        #region --- Unit tree ---
+        private void DrawUnitTree()
+        {
+            flagTVRedrow = false;
+            trvUnit.Nodes.Clear();
+            for (int i = 0; i < UnitParam.Length; i++)
+            {
+                TreeNode unitNode = trvUnit.Nodes.Add("MT8870A (S/N: " + UnitParam[i].UnitSn + ", Ver " + UnitParam[i].FpgaVer + ")");
+                unitNode.Tag = i;
+                for (int j = 0; j < 4; j++)
+                {
+                    if (UnitParam[i].ModuleParam[j].ModuleSn != "")
+                    {
+                        unitNode.Nodes.Add("Module " + (j + 1) + ", S/N: " + UnitParam[i].ModuleParam[j].ModuleSn).Tag = j;
+                    }
+                }
+            }
+            trvUnit.ExpandAll();
+            if (trvUnit.Nodes.Count > 0)
+            {
+                trvUnit.SelectedNode = trvUnit.Nodes[0];
+            }
+        }
+
+        private void tmrRedraw_Tick(object sender, EventArgs e)
+        {
+            if (flagTVRedrow && flpButtons.Enabled)
+            {
+                DrawUnitTree();
+            }
+        }
+
+        /// <summary>
+        /// The unit of the selected node (-1: none)
+        /// </summary>
+        private int SelectedUnit()
+        {
+            TreeNode node = trvUnit.SelectedNode;
+            if (node == null)
+            {
+                return -1;
+            }
+            return (int)((node.Parent != null) ? node.Parent.Tag : node.Tag);
+        }
+
+        /// <summary>
+        /// The VISA parameters of a unit's four slots (ModuleNo -1 where the slot is empty)
+        /// </summary>
+        public static NIVISA.ComOpenData[] GetComOpenData(int unit)
+        {
+            NIVISA.ComOpenData[] data = new NIVISA.ComOpenData[4];
+            for (int i = 0; i < 4; i++)
+            {
+                data[i].ConnectIf = ParamData.ConnectIf;
+                data[i].ModuleNo = (UnitParam[unit].ModuleParam[i].ModuleSn == "") ? -1 : i;
+                data[i].IpAddress = UnitParam[unit].ModuleParam[i].IpAddress_Current;
+                data[i].GpibAddress = UnitParam[unit].ModuleParam[i].GpibAddress;
+                data[i].DnsHostName = UnitParam[unit].DnsHostName;
+                data[i].DnsDomainName = UnitParam[unit].DnsDomainName;
+            }
+            return data;
+        }
+
+        private void ShowScreen(Control screen)
+        {
+            foreach (Control old in pnlScreen.Controls)
+            {
+                old.Dispose();
+            }
+            pnlScreen.Controls.Clear();
+            pnlScreen.Controls.Add(screen);
+        }
+        #endregion
+
+        #region --- Calls from the screens ---
+        public void MainFormEnable(bool enable)
+        {
+            flpButtons.Enabled = enable;
+            trvUnit.Enabled = enable;
+        }
+
+        public void MainFormControlTitleBar(bool visible)
+        {
+            ControlBox = visible;
+        }
+
+        /// <summary>
+        /// The units are read again after a network restart (IP_BUF is empty then)
+        /// </summary>
+        public void ClickIpv4()
+        {
+            SearchUnits();
+        }
+
+        /// <summary>
+        /// The units are read again from m_newIPList after an upgrade
+        /// </summary>
+        public void RefreshFunctionView()
+        {
+            IP_BUF = (string[])m_newIPList.ToArray(typeof(string));
+            SearchUnits();
+        }
+        #endregion
 
         #region --- Tools ---
         /// <summary>
