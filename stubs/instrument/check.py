@@ -58,7 +58,7 @@ expect('LOGSIZE? = len(LOGREAD?)', int(q('LOGSIZE?')), len(q('LOGREAD?')))
 free0 = int(q('DSIZE? USER').split(',')[1])
 
 f = ftplib.FTP('198.18.1.1', timeout=5)
-f.login('anritsu', 'anritsu')
+f.login('quavevex', 'quavevex')
 f.storbinary('STOR user/waveform/w.dat', io.BytesIO(b'w' * 5000))
 f.storbinary('STOR install/license/l.xml', io.BytesIO(b'<ProductType Value="MT" />\n<SerialNumber Value="6207654321" />\n'))
 f.storbinary('STOR install/package/MT8870A_t.inst', io.BytesIO(b'VERSION=01.05.00\n'))

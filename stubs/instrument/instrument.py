@@ -40,7 +40,7 @@ def load_scpi():
 # ---------------------------------------------------------------- state
 def unit_defaults(n):
     return dict(manufacturer='ANRITSU', model='MT8870A', fpga='01.00.00', language='SCPI',
-                hostname='mt8870a-%d' % n, domain='', ftp=dict(user='anritsu', password='anritsu'),
+                hostname='mt8870a-%d' % n, domain='', ftp=dict(user='quavevex', password='quavevex'),
                 net=dict(ipver='V4', ipv4_type='STATIC', mask='255.255.255.0', gateway='198.18.%d.254' % n,
                          dns_auto='OFF', dns1='0', dns2='0', ipv6_type='STATIC', router6='0',
                          dns6_auto='OFF', dns6_1='0', dns6_2='0', prefix6='0'),

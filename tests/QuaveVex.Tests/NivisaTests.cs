@@ -65,8 +65,8 @@ namespace QuaveVex.Tests
             ftp.ModPath = "user/waveform/";
             ftp.LocalPath = local;
             ftp.FileName = "wave.wvi";
-            ftp.FtpAccount = "anritsu";
-            ftp.FtpPassword = "anritsu";
+            ftp.FtpAccount = "quavevex";
+            ftp.FtpPassword = "quavevex";
             ftp.TotalSize = ftp.WaitSize = 1234;
             ORGFTP.Instatnce.StopDialogCreate();
             Assert.Equal(1234, ORGFTP.Instatnce.PutFile(ftp));
