@@ -335,6 +335,9 @@ namespace QuaveVex
         }
         #endregion
 
+        #region --- Screens ---
+        #endregion
+
         #region --- Calls from the screens ---
         public void MainFormEnable(bool enable)
         {
