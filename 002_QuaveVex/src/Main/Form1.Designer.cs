@@ -126,7 +126,7 @@ namespace QuaveVex
             //
             // btnFileTransfer
             //
-            this.btnFileTransfer.Enabled = false;
+            this.btnFileTransfer.Click += new System.EventHandler(this.btnFileTransfer_Click);
             this.btnFileTransfer.Name = "btnFileTransfer";
             this.btnFileTransfer.Size = new System.Drawing.Size(150, 28);
             this.btnFileTransfer.TabIndex = 7;

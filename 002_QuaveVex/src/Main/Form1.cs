@@ -336,6 +336,33 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnFileTransfer_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            TreeNode node = (trvUnit.SelectedNode.Parent == null) ? trvUnit.SelectedNode.Nodes[0] : trvUnit.SelectedNode;
+            int module = (int)node.Tag;
+            bool ownAccount = UnitParam[unit].FtpAccount != "";
+            ORGFTP.ComFtpData ftp = new ORGFTP.ComFtpData();
+            ftp.IfKind = 1;
+            ftp.IpAddress = UnitParam[unit].ModuleParam[module].IpAddress_Current;
+            ftp.ModNo = module;
+            ftp.DnsHostName = UnitParam[unit].DnsHostName;
+            ftp.DnsDomainName = UnitParam[unit].DnsDomainName;
+            ftp.UnitSerialNo = UnitParam[unit].UnitSn;
+            ftp.ModuleSerialNo = UnitParam[unit].ModuleParam[module].ModuleSn;
+            ftp.FtpAccount = ownAccount ? UnitParam[unit].FtpAccount : ParamData.FtpComAc;
+            ftp.FtpPassword = ownAccount ? UnitParam[unit].FtpPassword : ParamData.FtpComPw;
+
+            FileTransfer screen = new FileTransfer();
+            screen.dgMainFormEnable = MainFormEnable;
+            ShowScreen(screen);
+            screen.ClearDisp(Environment.GetFolderPath(Environment.SpecialFolder.Personal), btnFileTransfer.Text);
+            screen.MakeFileTransferScreen(ftp);
+        }
         #endregion
 
         #region --- Calls from the screens ---
