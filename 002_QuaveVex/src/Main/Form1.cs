@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
+using VXI_11_DiscoveryLib;
 
 namespace QuaveVex
 {
@@ -139,7 +140,14 @@ namespace QuaveVex
             dlg.Show();
             Application.DoEvents();
 
-            // VXI-11 discovery: waits for issue 4
+            if (IP_BUF.Length == 0)
+            {
+                Vxi11Search search = new Vxi11Search();
+                List<DeviceInfo> devices = search.Search(Vxi11Search.ExpandAddresses(GetSetting("SearchAddresses", "")),
+                                                         int.Parse(GetSetting("SearchWait", "1000")));
+                IP_BUF = devices.ConvertAll(d => d.m_strIPAddress).ToArray();
+                IP_BUF_Port = devices.ConvertAll(d => search.Ports[d.m_strIPAddress].ToString()).ToArray();
+            }
             WriteTraceLog("Form1", "SearchUnits", "found " + string.Join(",", IP_BUF));
 
             List<structUnit> units = new List<structUnit>();
