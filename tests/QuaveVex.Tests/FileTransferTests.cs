@@ -57,8 +57,9 @@ namespace QuaveVex.Tests
             finally
             {
                 Directory.Delete(pc, true);
-                NIVISA.Instatnce.ComClose_processed();
-                Instruments.Start(Instruments.Unit1);
+                // the module's area as it was (a restart here makes the next FTP request of the run fail)
+                File.Delete(Waveform + "wave_a.bin");
+                File.Delete(Waveform + "wave_b.bin");
             }
         }
 

@@ -197,7 +197,7 @@ namespace QuaveVex
             this.lstPcDir.Name = "lstPcDir";
             this.lstPcDir.ReadOnly = true;
             this.lstPcDir.RowHeadersVisible = false;
-            this.lstPcDir.RowTemplate.Height = 15;
+            this.lstPcDir.RowTemplate.Height = 18;
             this.lstPcDir.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.lstPcDir.ShowCellErrors = false;
             this.lstPcDir.ShowCellToolTips = false;
@@ -336,7 +336,7 @@ namespace QuaveVex
             this.lstModDir.Name = "lstModDir";
             this.lstModDir.ReadOnly = true;
             this.lstModDir.RowHeadersVisible = false;
-            this.lstModDir.RowTemplate.Height = 15;
+            this.lstModDir.RowTemplate.Height = 18;
             this.lstModDir.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.lstModDir.ShowCellErrors = false;
             this.lstModDir.ShowCellToolTips = false;
