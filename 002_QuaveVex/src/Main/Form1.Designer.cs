@@ -135,7 +135,7 @@ namespace QuaveVex
             //
             // btnMaintenanceSetup
             //
-            this.btnMaintenanceSetup.Enabled = false;
+            this.btnMaintenanceSetup.Click += new System.EventHandler(this.btnMaintenanceSetup_Click);
             this.btnMaintenanceSetup.Name = "btnMaintenanceSetup";
             this.btnMaintenanceSetup.Size = new System.Drawing.Size(150, 28);
             this.btnMaintenanceSetup.TabIndex = 8;
@@ -144,7 +144,7 @@ namespace QuaveVex
             //
             // btnLog
             //
-            this.btnLog.Enabled = false;
+            this.btnLog.Click += new System.EventHandler(this.btnLog_Click);
             this.btnLog.Name = "btnLog";
             this.btnLog.Size = new System.Drawing.Size(150, 28);
             this.btnLog.TabIndex = 9;

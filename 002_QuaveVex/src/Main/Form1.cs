@@ -336,6 +336,40 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnMaintenanceSetup_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            RefAdjust screen = new RefAdjust();
+            NIVISA.ComOpenData[] data = GetComOpenData(unit);
+            screen.SetCommonParam(data, Array.FindIndex(data, x => x.ModuleNo >= 0));
+            screen.RefAdjustData.Version = new int[4];
+            for (int i = 0; i < 4; i++)
+            {
+                screen.RefAdjustData.Version[i] = GetNumVersion(UnitParam[unit].ModuleParam[i].SYSVER);
+            }
+            screen.dgClickIF = ClickIpv4;
+            ShowScreen(screen);
+            screen.DispRefAjust();
+        }
+
+        private void btnLog_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            LogTool screen = new LogTool();
+            screen.ComOpenParam = GetComOpenData(unit);
+            screen.MainForm = this;
+            screen.setUnitSnString(UnitParam[unit].UnitSn);
+            ShowScreen(screen);
+            screen.DispLogTool();
+        }
         #endregion
 
         #region --- Calls from the screens ---
