@@ -148,7 +148,7 @@ namespace QuaveVex                           // ver21 add "LF"連接
                         dt = rcv_min;
                     }
 
-                    dtPickNowDate.Text = dt;
+                    dtPickNowDate.Value = DateTime.Parse(dt);
                     numUpDownH.Value = int.Parse(strbuf[3]);
                     numUpDownM.Value = int.Parse(strbuf[4]);
                 }

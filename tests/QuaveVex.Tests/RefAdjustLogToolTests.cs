@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuaveVex.Tests
+{
+    [Collection("Instruments")]
+    public class RefAdjustLogToolTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Private).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Clicks a button of Form1 and gives back the screen it shows</summary>
+        static T Open<T>(Form1 main, string handler) where T : Control
+        {
+            Click(main, handler);
+            return (T)Field<Panel>(main, "pnlScreen").Controls[0];
+        }
+
+        [Fact]
+        public void MaintenanceSetup_ShowsTheReferenceClockSetAgainWhenOpenedAnew()
+        {
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form1 main = new Form1())
+            {
+                main.SearchUnits();
+                RefAdjust screen = Open<RefAdjust>(main, "btnMaintenanceSetup_Click");
+                Field<NumericUpDown>(screen, "numUpDownRefClock").Value = 512;
+                Click(screen, "btnSetup_Click");
+
+                screen = Open<RefAdjust>(main, "btnMaintenanceSetup_Click");
+                Assert.Equal(512, Field<NumericUpDown>(screen, "numUpDownRefClock").Value);
+                Assert.Empty(boxes.Texts);
+            }
+            Instruments.Start(Instruments.Unit1);
+        }
+
+        [Fact]
+        public void MaintenanceSetup_RefusesAGpibAddressOutOf1To30BeforeSending()
+        {
+            Form1.IP_BUF = new string[] { "198.18.2.1" };
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+            using (Form1 main = new Form1())
+            {
+                main.SearchUnits();
+                RefAdjust screen = Open<RefAdjust>(main, "btnMaintenanceSetup_Click");
+                screen.numUpDownGpibAddr1.Text = "31";
+                Click(screen, "btnGpib_Click");
+
+                Assert.Contains("GPIB address is invalid.", boxes.Texts);
+                string reply;
+                Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module("198.18.2.1"), "GPIBADDRALL?", out reply));
+                Assert.Equal("5,2,3,4", reply);
+            }
+        }
+
+        [Fact]
+        public void Log_ExportWritesTheModuleRecordsOneALine()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "qv-logtool-" + Guid.NewGuid().ToString("N") + ".log");
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form1 main = new Form1())
+            using (Timer saveAs = new Timer())
+            {
+                main.SearchUnits();
+                LogTool screen = Open<LogTool>(main, "btnLog_Click");
+                SaveFileDialog dialog = Field<SaveFileDialog>(screen, "m_saveFileDialog");
+                saveAs.Interval = 200;
+                saveAs.Tick += delegate
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                };
+                saveAs.Start();
+                Click(screen, "btnExportLogM1_Click");
+                saveAs.Stop();
+
+                Assert.Equal(new string[] { "2024/01/10 09:00:00 Power on", "2024/01/10 09:05:12 Self test OK", "2024/01/11 17:30:00 Power off" },
+                    File.ReadAllLines(path));
+            }
+            File.Delete(path);
+        }
+    }
+}
