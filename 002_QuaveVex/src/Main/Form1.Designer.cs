@@ -153,7 +153,7 @@ namespace QuaveVex
             //
             // btnMpsSettings
             //
-            this.btnMpsSettings.Enabled = false;
+            this.btnMpsSettings.Click += new System.EventHandler(this.btnMpsSettings_Click);
             this.btnMpsSettings.Name = "btnMpsSettings";
             this.btnMpsSettings.Size = new System.Drawing.Size(150, 28);
             this.btnMpsSettings.TabIndex = 10;

@@ -336,6 +336,20 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnMpsSettings_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            MpsSettings screen = new MpsSettings();
+            screen.dgMainFormEnable = MainFormEnable;
+            screen.dgMainFormControlTitleBar = MainFormControlTitleBar;
+            screen.SetCommonParam(GetComOpenData(unit));
+            ShowScreen(screen);
+            screen.ShowDisp();
+        }
         #endregion
 
         #region --- Calls from the screens ---
