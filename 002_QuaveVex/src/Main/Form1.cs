@@ -359,9 +359,9 @@ namespace QuaveVex
             trvUnit.Enabled = enable;
         }
 
-        public void MainFormControlTitleBar(bool visible)
+        public void MainFormControlTitleBar(bool hide)
         {
-            ControlBox = visible;
+            ControlBox = !hide;
         }
 
         /// <summary>
