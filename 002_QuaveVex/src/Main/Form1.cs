@@ -406,6 +406,21 @@ namespace QuaveVex
             ShowScreen(screen);
             screen.DispLogTool();
         }
+
+        private void btnMpsSettings_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            MpsSettings screen = new MpsSettings();
+            screen.dgMainFormEnable = MainFormEnable;
+            screen.dgMainFormControlTitleBar = MainFormControlTitleBar;
+            screen.SetCommonParam(GetComOpenData(unit));
+            ShowScreen(screen);
+            screen.ShowDisp();
+        }
         #endregion
 
         #region --- Calls from the screens ---
@@ -415,9 +430,9 @@ namespace QuaveVex
             trvUnit.Enabled = enable;
         }
 
-        public void MainFormControlTitleBar(bool visible)
+        public void MainFormControlTitleBar(bool hide)
         {
-            ControlBox = visible;
+            ControlBox = !hide;
         }
 
         /// <summary>
