@@ -151,6 +151,7 @@ namespace QuaveVex
             WriteTraceLog("Form1", "SearchUnits", "found " + string.Join(",", IP_BUF));
 
             List<structUnit> units = new List<structUnit>();
+            NIVISA.Instatnce.ComClose_processed();
             for (int i = 0; i < IP_BUF.Length; i++)
             {
                 Application.DoEvents();
