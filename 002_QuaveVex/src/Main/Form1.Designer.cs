@@ -90,7 +90,7 @@ namespace QuaveVex
             //
             // btnLicense
             //
-            this.btnLicense.Enabled = false;
+            this.btnLicense.Click += new System.EventHandler(this.btnLicense_Click);
             this.btnLicense.Name = "btnLicense";
             this.btnLicense.Size = new System.Drawing.Size(150, 28);
             this.btnLicense.TabIndex = 3;

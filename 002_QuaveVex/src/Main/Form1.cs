@@ -336,6 +336,18 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnLicense_Click(object sender, EventArgs e)
+        {
+            AllLicense screen = new AllLicense();
+            screen.SetUnitCnt(ParamData);
+            screen.SetParameter(UnitParam);
+            screen.dgMainFormEnable = MainFormEnable;
+            screen.dgStartTimer = tmrRedraw.Start;
+            screen.dgClickIF = ClickIpv4;
+            screen.Dock = DockStyle.Fill;
+            ShowScreen(screen);
+            screen.ClearDisp(Environment.GetFolderPath(Environment.SpecialFolder.Personal), btnLicense.Text);
+        }
         #endregion
 
         #region --- Calls from the screens ---
