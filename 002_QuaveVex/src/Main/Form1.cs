@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
+using VXI_11_DiscoveryLib;
 
 namespace QuaveVex
 {
@@ -139,7 +140,14 @@ namespace QuaveVex
             dlg.Show();
             Application.DoEvents();
 
-            // VXI-11 discovery: waits for issue 4
+            if (IP_BUF.Length == 0)
+            {
+                Vxi11Search search = new Vxi11Search();
+                List<DeviceInfo> devices = search.Search(Vxi11Search.ExpandAddresses(GetSetting("SearchAddresses", "")),
+                                                         int.Parse(GetSetting("SearchWait", "1000")));
+                IP_BUF = devices.ConvertAll(d => d.m_strIPAddress).ToArray();
+                IP_BUF_Port = devices.ConvertAll(d => search.Ports[d.m_strIPAddress].ToString()).ToArray();
+            }
             WriteTraceLog("Form1", "SearchUnits", "found " + string.Join(",", IP_BUF));
 
             List<structUnit> units = new List<structUnit>();
@@ -347,6 +355,41 @@ namespace QuaveVex
             screen.Dock = DockStyle.Fill;
             ShowScreen(screen);
             screen.ClearDisp(Environment.GetFolderPath(Environment.SpecialFolder.Personal), btnLicense.Text);
+        }
+
+        private void btnMaintenanceSetup_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            RefAdjust screen = new RefAdjust();
+            NIVISA.ComOpenData[] data = GetComOpenData(unit);
+            screen.SetCommonParam(data, Array.FindIndex(data, x => x.ModuleNo >= 0));
+            screen.RefAdjustData.Version = new int[4];
+            for (int i = 0; i < 4; i++)
+            {
+                screen.RefAdjustData.Version[i] = GetNumVersion(UnitParam[unit].ModuleParam[i].SYSVER);
+            }
+            screen.dgClickIF = ClickIpv4;
+            ShowScreen(screen);
+            screen.DispRefAjust();
+        }
+
+        private void btnLog_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            LogTool screen = new LogTool();
+            screen.ComOpenParam = GetComOpenData(unit);
+            screen.MainForm = this;
+            screen.setUnitSnString(UnitParam[unit].UnitSn);
+            ShowScreen(screen);
+            screen.DispLogTool();
         }
         #endregion
 
