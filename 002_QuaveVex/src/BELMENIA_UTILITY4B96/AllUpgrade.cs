@@ -1866,6 +1866,66 @@ namespace QuaveVex
             return true;
         }
 
+        /// <summary>
+        /// VXI-11サーチ (Ping応答のないモジュールをシリアルで探す)
+        /// </summary>
+        private void VXI_11Search()
+        {
+            Form1.WriteTraceLog("AllUpgrade", "VXI_11Search", "Start");
+
+            VXI_11_DiscoveryLib.Vxi11Search search = new VXI_11_DiscoveryLib.Vxi11Search();
+            List<VXI_11_DiscoveryLib.DeviceInfo> devices = search.Search(
+                VXI_11_DiscoveryLib.Vxi11Search.ExpandAddresses(Form1.GetSetting("SearchAddresses", "")),
+                int.Parse(Form1.GetSetting("SearchWait", "1000")));
+
+            m_arrayUpdateVXI11Result.Clear();
+            foreach (VXI_11_DiscoveryLib.DeviceInfo device in devices)
+            {
+                NIVISA.ComOpenData comArg = new NIVISA.ComOpenData();
+                comArg.ConnectIf = ParamData.ConnectIf;
+                comArg.IpAddress = device.m_strIPAddress;
+                comArg.ModuleNo = 999;
+                comArg.DnsHostName = "";
+                comArg.DnsDomainName = "";
+                string SendRet;
+                if (NIVISA.Instatnce.ComAutoQuery(comArg, "SYSSERIAL?", out SendRet))
+                {
+                    UpdateVXI11Result found = new UpdateVXI11Result();
+                    found.IpAddress_Current = device.m_strIPAddress;
+                    found.ModuleSn = SendRet;
+                    m_arrayUpdateVXI11Result.Add(found);
+                }
+            }
+
+            for (int unitNo = 0; unitNo < this.pblUnitCnt; unitNo++)
+            {
+                if (!this.trvAllUnit.Nodes[unitNo].Checked)
+                {
+                    continue;
+                }
+                for (int ModNo = 0; ModNo < 4; ++ModNo)
+                {
+                    if ((this.UnitParam[unitNo].ModuleParam[ModNo].ModuleSn == "")
+                        || (this.UnitParam[unitNo].ModuleParam[ModNo].UpgradeParam.PingDisConnectStatus != m_strTrue))
+                    {
+                        continue;
+                    }
+                    this.UnitParam[unitNo].ModuleParam[ModNo].UpgradeParam.VXI11Status = false;
+                    foreach (UpdateVXI11Result found in m_arrayUpdateVXI11Result)
+                    {
+                        if (found.ModuleSn == this.UnitParam[unitNo].ModuleParam[ModNo].ModuleSn)
+                        {
+                            this.UnitParam[unitNo].ModuleParam[ModNo].IpAddress_Current = found.IpAddress_Current;
+                            this.UnitParam[unitNo].ModuleParam[ModNo].UpgradeParam.VXI11Status = true;
+                            Form1.WriteTraceLog("AllUpgrade", "VXI_11Search", found.ModuleSn + " found at " + found.IpAddress_Current);
+                            break;
+                        }
+                    }
+                }
+            }
+            Form1.WriteTraceLog("AllUpgrade", "VXI_11Search", "End");
+        }
+
         private bool UpgradeResultDisp()
         {
 

@@ -99,7 +99,7 @@ namespace QuaveVex
             //
             // btnUpgrade
             //
-            this.btnUpgrade.Enabled = false;
+            this.btnUpgrade.Click += new System.EventHandler(this.btnUpgrade_Click);
             this.btnUpgrade.Name = "btnUpgrade";
             this.btnUpgrade.Size = new System.Drawing.Size(150, 28);
             this.btnUpgrade.TabIndex = 4;
@@ -108,7 +108,7 @@ namespace QuaveVex
             //
             // btnAllUpgrade
             //
-            this.btnAllUpgrade.Enabled = false;
+            this.btnAllUpgrade.Click += new System.EventHandler(this.btnAllUpgrade_Click);
             this.btnAllUpgrade.Name = "btnAllUpgrade";
             this.btnAllUpgrade.Size = new System.Drawing.Size(150, 28);
             this.btnAllUpgrade.TabIndex = 5;
@@ -117,7 +117,7 @@ namespace QuaveVex
             //
             // btnUpgradeResult
             //
-            this.btnUpgradeResult.Enabled = false;
+            this.btnUpgradeResult.Click += new System.EventHandler(this.btnUpgradeResult_Click);
             this.btnUpgradeResult.Name = "btnUpgradeResult";
             this.btnUpgradeResult.Size = new System.Drawing.Size(150, 28);
             this.btnUpgradeResult.TabIndex = 6;

@@ -344,6 +344,77 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnUpgrade_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            ORGFTP.ComFtpData[] ftp = new ORGFTP.ComFtpData[4];
+            for (int i = 0; i < 4; i++)
+            {
+                ftp[i].ModNo = i;
+                ftp[i].IfKind = 1;
+                ftp[i].IpAddress = UnitParam[unit].ModuleParam[i].IpAddress_Current;
+                ftp[i].DnsHostName = UnitParam[unit].DnsHostName;
+                ftp[i].DnsDomainName = UnitParam[unit].DnsDomainName;
+                ftp[i].FtpAccount = (UnitParam[unit].FtpAccount == "") ? ParamData.FtpComAc : UnitParam[unit].FtpAccount;
+                ftp[i].FtpPassword = (UnitParam[unit].FtpPassword == "") ? ParamData.FtpComPw : UnitParam[unit].FtpPassword;
+                ftp[i].UnitSerialNo = UnitParam[unit].UnitSn;
+                ftp[i].ModuleSerialNo = UnitParam[unit].ModuleParam[i].ModuleSn;
+            }
+            ModuleUpgrade screen = new ModuleUpgrade();
+            screen.MakeUpgradeScreen(ftp);
+            screen.SetUpgradeVisaData(GetComOpenData(unit));
+            screen.ClearDisp(Application.StartupPath, "Upgrade");
+            for (int i = 0; i < 4; i++)
+            {
+                if (UnitParam[unit].ModuleParam[i].ModuleSn != "")
+                {
+                    screen.trvModule.Nodes.Add("Module " + (i + 1) + ", S/N: " + UnitParam[unit].ModuleParam[i].ModuleSn);
+                }
+            }
+            screen.dgMainFormEnable = MainFormEnable;
+            screen.dgMainFormControlTitleBar = MainFormControlTitleBar;
+            screen.dgRefreshFunctionView = RefreshFunctionView;
+            ShowScreen(screen);
+        }
+
+        private void btnAllUpgrade_Click(object sender, EventArgs e)
+        {
+            AllUpgrade screen = new AllUpgrade();
+            screen.SetUnitCnt(ParamData);
+            screen.SetParameter(UnitParam);
+            screen.ClearDisp(Application.StartupPath, "Batch Upgrade");
+            screen.MakeUnitTree();
+            screen.dgMainFormEnable = MainFormEnable;
+            screen.dgMainFormControlTitleBar = MainFormControlTitleBar;
+            screen.dgRefreshFunctionView = RefreshFunctionView;
+            ShowScreen(screen);
+        }
+
+        private void btnUpgradeResult_Click(object sender, EventArgs e)
+        {
+            UpgradeResult screen = new UpgradeResult();
+            screen.ClearDisp("Upgrade Result");
+            ShowScreen(screen);
+            for (int unit = 0; unit < UnitParam.Length; unit++)
+            {
+                NIVISA.ComOpenData[] data = GetComOpenData(unit);
+                for (int i = 0; i < 4; i++)
+                {
+                    if (data[i].ModuleNo < 0)
+                    {
+                        continue;
+                    }
+                    string unitSn, moduleSn, result, packageVer, fpgaVer;
+                    System.Drawing.Color color;
+                    screen.GetCommonParam(data, i, NIVISA.Instatnce.NIVISA_Timeout, out unitSn, out moduleSn, out result, out packageVer, out fpgaVer, out color);
+                    screen.SetUpgradeRow(unitSn, moduleSn, result, packageVer, fpgaVer, color);
+                }
+            }
+        }
         #endregion
 
         #region --- Calls from the screens ---

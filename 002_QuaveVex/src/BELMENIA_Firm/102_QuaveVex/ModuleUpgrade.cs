@@ -1799,6 +1799,70 @@ namespace QuaveVex
         }
 
         //==========================================================
+        // VXI-11サーチ (Ping応答のないモジュールをシリアルで探す)
+        //==========================================================
+        private void VXI_11Search()
+        {
+            Form1.WriteTraceLog("ModuleUpgrade", "VXI_11Search", "Start");
+
+            VXI_11_DiscoveryLib.Vxi11Search search = new VXI_11_DiscoveryLib.Vxi11Search();
+            List<VXI_11_DiscoveryLib.DeviceInfo> devices = search.Search(
+                VXI_11_DiscoveryLib.Vxi11Search.ExpandAddresses(Form1.GetSetting("SearchAddresses", "")),
+                int.Parse(Form1.GetSetting("SearchWait", "1000")));
+
+            m_arrayUpdateVXI11Result.Clear();
+            foreach (VXI_11_DiscoveryLib.DeviceInfo device in devices)
+            {
+                string outStr;
+                if (NIVISA.Instatnce.ComAutoQuery(GetVisaData(device.m_strIPAddress), "SYSSERIAL?", out outStr))
+                {
+                    UpdateVXI11Result found = new UpdateVXI11Result();
+                    found.IpAddress_Current = device.m_strIPAddress;
+                    found.ModuleSn = outStr;
+                    m_arrayUpdateVXI11Result.Add(found);
+                }
+            }
+
+            for (int ii = 0; ii < this.trvModule.Nodes.Count; ii++)
+            {
+                int moduleNoWk = GetModuleNo(ii);
+                if (!trvModule.Nodes[ii].Checked || (UpgradeParam[moduleNoWk].PingDisConnectStatus != m_strTrue))
+                {
+                    continue;
+                }
+                UpgradeParam[moduleNoWk].VXI11Status = false;
+                foreach (UpdateVXI11Result found in m_arrayUpdateVXI11Result)
+                {
+                    if (found.ModuleSn == UpgradeParam[moduleNoWk].ModuleSn)
+                    {
+                        int idx = Array.IndexOf(Form1.IP_BUF, UpgradeParam[moduleNoWk].IpAddress);
+                        if (idx >= 0)
+                        {
+                            Form1.IP_BUF[idx] = found.IpAddress_Current;
+                        }
+                        UpgradeParam[moduleNoWk].IpAddress = found.IpAddress_Current;
+                        setModuleIpAddress(found.ModuleSn, found.IpAddress_Current);
+                        UpgradeParam[moduleNoWk].VXI11Status = true;
+                        Form1.WriteTraceLog("ModuleUpgrade", "VXI_11Search", found.ModuleSn + " found at " + found.IpAddress_Current);
+                        break;
+                    }
+                }
+            }
+            Form1.WriteTraceLog("ModuleUpgrade", "VXI_11Search", "End");
+        }
+
+        private NIVISA.ComOpenData GetVisaData(string ipAddress)
+        {
+            NIVISA.ComOpenData tmpVisaData = new NIVISA.ComOpenData();
+            tmpVisaData.ConnectIf = m_ConnectIf;
+            tmpVisaData.IpAddress = ipAddress;
+            tmpVisaData.ModuleNo = 999;
+            tmpVisaData.DnsHostName = "";
+            tmpVisaData.DnsDomainName = "";
+            return tmpVisaData;
+        }
+
+        //==========================================================
         // アップグレードの結果表示
         //==========================================================
         private bool UpgradeResultDisp()

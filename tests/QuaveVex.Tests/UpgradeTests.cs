@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuaveVex.Tests
+{
+    [Collection("Instruments")]
+    public class UpgradeTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static void Call(object o, string name)
+        {
+            o.GetType().GetMethod(name, Any, null, new Type[] { typeof(object), typeof(EventArgs) }, null).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Opens Upgrade for unit 1 as the main window does, selects the package, checks the modules and runs it;
+        /// returns the summary rows (clicking OK once they show)
+        /// </summary>
+        static List<string> RunUpgrade(Form1 main, string package, string content, int modules)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "qv-upgrade-test");
+            Directory.CreateDirectory(dir);
+            foreach (string old in Directory.GetFiles(dir))
+            {
+                File.Delete(old);
+            }
+            File.WriteAllText(Path.Combine(dir, package), content);
+
+            Call(main, "btnUpgrade_Click");
+            ModuleUpgrade screen = ((Control)Field(main, "pnlScreen")).Controls.OfType<ModuleUpgrade>().Single();
+            ((TextBox)Field(screen, "txtPcDir")).Text = dir + "\\";
+            Call(screen, "m_btnRefresh_Click");
+            DataGridView files = (DataGridView)Field(screen, "lstPcDir");
+            files.ClearSelection();
+            files.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == package).Selected = true;
+            for (int i = 0; i < modules; i++)
+            {
+                screen.trvModule.Nodes[i].Checked = true;
+            }
+
+            List<string> rows = new List<string>();
+            using (Timer ok = new Timer())
+            {
+                ok.Interval = 200;
+                ok.Tick += delegate
+                {
+                    foreach (formUpgradeSummary summary in Application.OpenForms.OfType<formUpgradeSummary>().ToList())
+                    {
+                        if (summary.btnOK.Visible && rows.Count == 0)
+                        {
+                            foreach (DataGridViewRow row in summary.dgvSummary.Rows)
+                            {
+                                rows.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+                            }
+                            summary.btnOK.PerformClick();
+                        }
+                    }
+                };
+                ok.Start();
+                Call(screen, "btnUpgrade_Click");
+            }
+            return rows;
+        }
+
+        [Fact]
+        public void Upgrade_OfTwoModules_EndsWithTheNewVersionReadBack()
+        {
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+                using (Form1 main = new Form1())
+                {
+                    main.SearchUnits();
+                    List<string> rows = RunUpgrade(main, "MU887000A_010600.inst", "VERSION=01.06.00\n", 2);
+
+                    Assert.Equal(new[] { "6201234567|6201000001|Firmware successfully upgraded|01.06.00|06.00.01",
+                                         "6201234567|6201000002|Firmware successfully upgraded|01.06.00|06.00.01" }, rows);
+                    Assert.Empty(boxes.Texts.Where(t => t != "Start upgrade?"));
+                    Assert.Equal("01.06.00", Form1.UnitParam[0].ModuleParam[0].SYSVER);
+                    Assert.Equal("01.06.00", Form1.UnitParam[0].ModuleParam[1].SYSVER);
+                }
+            }
+            finally
+            {
+                Instruments.Start(Instruments.Unit1);
+            }
+        }
+
+        [Fact]
+        public void FirmCheck_RefusesAFileThatIsNoPackage_WithItsMessage()
+        {
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+            using (Form1 main = new Form1())
+            {
+                main.SearchUnits();
+                List<string> rows = RunUpgrade(main, "notes.inst", "just some text\n", 1);
+
+                Assert.Contains("An error occurred during the firmware package check.  " +
+                                "The file may be corrupted or it may not be the correct installer.", boxes.Texts);
+                string version;
+                Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module("198.18.1.1"), "SYSVER?", out version));
+                Assert.Equal("01.03.00", version);
+            }
+        }
+    }
+}
