@@ -767,6 +767,7 @@ def firm_update(pkg, targets, mode):
                 m['poweron'] += 1
             U.s['poweron'] += 1
     finally:
+        net_restart()       # the restart applies the pending network settings (a module may come back elsewhere)
         ip('link', 'set', U.dev, 'up')
         have = subprocess.run(['ip', '-4', '-o', 'addr', 'show', 'dev', U.dev], capture_output=True, text=True).stdout
         for m in U.mods.values():
