@@ -113,19 +113,19 @@ namespace QuaveVex
                 // DenyModify Node Color Change
                 if (IsSelectable(e.Node.Index))
                 {
-                    e.Node.BackColor = SystemColors.Window;
-                    e.Node.ForeColor = SystemColors.WindowText;
+                    if (e.Node.BackColor != SystemColors.Window) e.Node.BackColor = SystemColors.Window;
+                    if (e.Node.ForeColor != SystemColors.WindowText) e.Node.ForeColor = SystemColors.WindowText;
                 }
                 else
                 {
-                    e.Node.BackColor = SystemColors.InactiveBorder;
-                    e.Node.ForeColor = SystemColors.InactiveCaption;
+                    if (e.Node.BackColor != SystemColors.InactiveBorder) e.Node.BackColor = SystemColors.InactiveBorder;
+                    if (e.Node.ForeColor != SystemColors.InactiveCaption) e.Node.ForeColor = SystemColors.InactiveCaption;
                 }
             }
             else
             {
-                e.Node.BackColor = SystemColors.Window;
-                e.Node.ForeColor = SystemColors.WindowText;
+                if (e.Node.BackColor != SystemColors.Window) e.Node.BackColor = SystemColors.Window;
+                if (e.Node.ForeColor != SystemColors.WindowText) e.Node.ForeColor = SystemColors.WindowText;
             }
         }
 

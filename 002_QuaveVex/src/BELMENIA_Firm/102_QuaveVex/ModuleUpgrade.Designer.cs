@@ -141,7 +141,7 @@ namespace QuaveVex
             this.lstPcDir.Name = "lstPcDir";
             this.lstPcDir.ReadOnly = true;
             this.lstPcDir.RowHeadersVisible = false;
-            this.lstPcDir.RowTemplate.Height = 15;
+            this.lstPcDir.RowTemplate.Height = 18;
             this.lstPcDir.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.lstPcDir.ShowCellErrors = false;
             this.lstPcDir.ShowCellToolTips = false;
