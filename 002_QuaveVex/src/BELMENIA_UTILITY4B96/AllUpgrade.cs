@@ -1873,28 +1873,13 @@ namespace QuaveVex
         {
             Form1.WriteTraceLog("AllUpgrade", "VXI_11Search", "Start");
 
-            VXI_11_DiscoveryLib.Vxi11Search search = new VXI_11_DiscoveryLib.Vxi11Search();
-            List<VXI_11_DiscoveryLib.DeviceInfo> devices = search.Search(
-                VXI_11_DiscoveryLib.Vxi11Search.ExpandAddresses(Form1.GetSetting("SearchAddresses", "")),
-                int.Parse(Form1.GetSetting("SearchWait", "1000")));
-
             m_arrayUpdateVXI11Result.Clear();
-            foreach (VXI_11_DiscoveryLib.DeviceInfo device in devices)
+            foreach (KeyValuePair<string, string> device in UpgradeCommon.SearchModuleSerials(ParamData.ConnectIf))
             {
-                NIVISA.ComOpenData comArg = new NIVISA.ComOpenData();
-                comArg.ConnectIf = ParamData.ConnectIf;
-                comArg.IpAddress = device.m_strIPAddress;
-                comArg.ModuleNo = 999;
-                comArg.DnsHostName = "";
-                comArg.DnsDomainName = "";
-                string SendRet;
-                if (NIVISA.Instatnce.ComAutoQuery(comArg, "SYSSERIAL?", out SendRet))
-                {
-                    UpdateVXI11Result found = new UpdateVXI11Result();
-                    found.IpAddress_Current = device.m_strIPAddress;
-                    found.ModuleSn = SendRet;
-                    m_arrayUpdateVXI11Result.Add(found);
-                }
+                UpdateVXI11Result found = new UpdateVXI11Result();
+                found.IpAddress_Current = device.Key;
+                found.ModuleSn = device.Value;
+                m_arrayUpdateVXI11Result.Add(found);
             }
 
             for (int unitNo = 0; unitNo < this.pblUnitCnt; unitNo++)

@@ -1805,22 +1805,13 @@ namespace QuaveVex
         {
             Form1.WriteTraceLog("ModuleUpgrade", "VXI_11Search", "Start");
 
-            VXI_11_DiscoveryLib.Vxi11Search search = new VXI_11_DiscoveryLib.Vxi11Search();
-            List<VXI_11_DiscoveryLib.DeviceInfo> devices = search.Search(
-                VXI_11_DiscoveryLib.Vxi11Search.ExpandAddresses(Form1.GetSetting("SearchAddresses", "")),
-                int.Parse(Form1.GetSetting("SearchWait", "1000")));
-
             m_arrayUpdateVXI11Result.Clear();
-            foreach (VXI_11_DiscoveryLib.DeviceInfo device in devices)
+            foreach (KeyValuePair<string, string> device in UpgradeCommon.SearchModuleSerials(m_ConnectIf))
             {
-                string outStr;
-                if (NIVISA.Instatnce.ComAutoQuery(GetVisaData(device.m_strIPAddress), "SYSSERIAL?", out outStr))
-                {
-                    UpdateVXI11Result found = new UpdateVXI11Result();
-                    found.IpAddress_Current = device.m_strIPAddress;
-                    found.ModuleSn = outStr;
-                    m_arrayUpdateVXI11Result.Add(found);
-                }
+                UpdateVXI11Result found = new UpdateVXI11Result();
+                found.IpAddress_Current = device.Key;
+                found.ModuleSn = device.Value;
+                m_arrayUpdateVXI11Result.Add(found);
             }
 
             for (int ii = 0; ii < this.trvModule.Nodes.Count; ii++)
@@ -1849,17 +1840,6 @@ namespace QuaveVex
                 }
             }
             Form1.WriteTraceLog("ModuleUpgrade", "VXI_11Search", "End");
-        }
-
-        private NIVISA.ComOpenData GetVisaData(string ipAddress)
-        {
-            NIVISA.ComOpenData tmpVisaData = new NIVISA.ComOpenData();
-            tmpVisaData.ConnectIf = m_ConnectIf;
-            tmpVisaData.IpAddress = ipAddress;
-            tmpVisaData.ModuleNo = 999;
-            tmpVisaData.DnsHostName = "";
-            tmpVisaData.DnsDomainName = "";
-            return tmpVisaData;
         }
 
         //==========================================================
