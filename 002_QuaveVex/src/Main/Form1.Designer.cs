@@ -72,7 +72,7 @@ namespace QuaveVex
             //
             // btnMaintenanceInfo
             //
-            this.btnMaintenanceInfo.Enabled = false;
+            this.btnMaintenanceInfo.Click += new System.EventHandler(this.btnMaintenanceInfo_Click);
             this.btnMaintenanceInfo.Name = "btnMaintenanceInfo";
             this.btnMaintenanceInfo.Size = new System.Drawing.Size(150, 28);
             this.btnMaintenanceInfo.TabIndex = 1;

@@ -336,6 +336,20 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnMaintenanceInfo_Click(object sender, EventArgs e)
+        {
+            int unit = SelectedUnit();
+            if (unit < 0)
+            {
+                return;
+            }
+            MaintenanceInfo screen = new MaintenanceInfo();
+            screen.ComOpenParam = GetComOpenData(unit);
+            screen.setUnitSnString(UnitParam[unit].UnitSn);
+            screen.MainForm = this;
+            ShowScreen(screen);
+            screen.DispMaintenanceInfo();
+        }
         #endregion
 
         #region --- Calls from the screens ---
