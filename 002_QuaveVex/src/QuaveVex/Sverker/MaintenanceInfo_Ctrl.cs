@@ -792,10 +792,10 @@ namespace QuaveVex
             lblDhcpV6.Text = stCstV;
             bSt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "IPV6_CURRENT_DEFAULTROUTER?", out strV);
             if (!bSt) return bSt;
-            lblDefaultRouterV6.Text = changeZeroToSpc(strV);
+            lblDefaultRouterCurrentV6.Text = changeZeroToSpc(strV);
             bSt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "IPV6_STATIC_DEFAULTROUTER?", out strV);
             if (!bSt) return bSt;
-            lblDefaultRouterCurrentV6.Text = changeZeroToSpc(strV);
+            lblDefaultRouterV6.Text = changeZeroToSpc(strV);
             bSt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "IPV6_DNS_AUTO_SW?", out strV);
             if (!bSt) return bSt;
             lblDnsV6.Text = strV;
