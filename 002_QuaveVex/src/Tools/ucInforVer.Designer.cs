@@ -48,35 +48,35 @@ namespace QuaveVex
             //
             this.lblModelName.Location = new System.Drawing.Point(6, 21);
             this.lblModelName.Name = "lblModelName";
-            this.lblModelName.Size = new System.Drawing.Size(90, 14);
+            this.lblModelName.Size = new System.Drawing.Size(76, 14);
             this.lblModelName.TabIndex = 0;
             //
             // lblSn
             //
             this.lblSn.Location = new System.Drawing.Point(6, 46);
             this.lblSn.Name = "lblSn";
-            this.lblSn.Size = new System.Drawing.Size(90, 14);
+            this.lblSn.Size = new System.Drawing.Size(76, 14);
             this.lblSn.TabIndex = 1;
             //
             // lblOsVer
             //
             this.lblOsVer.Location = new System.Drawing.Point(6, 70);
             this.lblOsVer.Name = "lblOsVer";
-            this.lblOsVer.Size = new System.Drawing.Size(90, 14);
+            this.lblOsVer.Size = new System.Drawing.Size(76, 14);
             this.lblOsVer.TabIndex = 2;
             //
             // lblFpgaVer
             //
             this.lblFpgaVer.Location = new System.Drawing.Point(6, 93);
             this.lblFpgaVer.Name = "lblFpgaVer";
-            this.lblFpgaVer.Size = new System.Drawing.Size(90, 14);
+            this.lblFpgaVer.Size = new System.Drawing.Size(76, 14);
             this.lblFpgaVer.TabIndex = 3;
             //
             // lblFirmVer
             //
             this.lblFirmVer.Location = new System.Drawing.Point(6, 117);
             this.lblFirmVer.Name = "lblFirmVer";
-            this.lblFirmVer.Size = new System.Drawing.Size(90, 14);
+            this.lblFirmVer.Size = new System.Drawing.Size(76, 14);
             this.lblFirmVer.TabIndex = 4;
             this.lblFirmVer.Visible = false;
             //
@@ -84,7 +84,7 @@ namespace QuaveVex
             //
             this.lblAudioFirmVer.Location = new System.Drawing.Point(6, 139);
             this.lblAudioFirmVer.Name = "lblAudioFirmVer";
-            this.lblAudioFirmVer.Size = new System.Drawing.Size(90, 14);
+            this.lblAudioFirmVer.Size = new System.Drawing.Size(76, 14);
             this.lblAudioFirmVer.TabIndex = 5;
             this.lblAudioFirmVer.Visible = false;
             //
@@ -92,18 +92,19 @@ namespace QuaveVex
             //
             this.lblPackVer.Location = new System.Drawing.Point(6, 160);
             this.lblPackVer.Name = "lblPackVer";
-            this.lblPackVer.Size = new System.Drawing.Size(90, 14);
+            this.lblPackVer.Size = new System.Drawing.Size(76, 14);
             this.lblPackVer.TabIndex = 6;
             //
             // lblActApl
             //
             this.lblActApl.Location = new System.Drawing.Point(6, 184);
             this.lblActApl.Name = "lblActApl";
-            this.lblActApl.Size = new System.Drawing.Size(90, 14);
+            this.lblActApl.Size = new System.Drawing.Size(76, 14);
             this.lblActApl.TabIndex = 7;
             //
             // ucInforVer
             //
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.grpBoxInfoVer);
             this.Name = "ucInforVer";
