@@ -96,7 +96,8 @@ class Unit:
             st['esr'], st['errors'], st['checked_pkg'] = 0, [], None
             st['home'] = os.path.join(ROOT, serial, st['serial'])
             self.mods[st['slot']] = st
-        self.cfg['addrs'] = [self.mods[s]['address'] if s in self.mods else '0.0.0.0' for s in (1, 2, 3, 4)]
+        # an empty slot keeps a static address of its own (the tool checks all four)
+        self.cfg['addrs'] = [self.mods[s]['address'] if s in self.mods else '198.18.%d.%d' % (self.n, 100 + s) for s in (1, 2, 3, 4)]
         self.cfg['addrs6'] = [self.mods[s]['ipv6'] if s in self.mods else '0/0' for s in (1, 2, 3, 4)]
         self.cur = json.loads(json.dumps(self.cfg))     # applied network settings (NETRESTART copies cfg)
         self.t0 = time.time()

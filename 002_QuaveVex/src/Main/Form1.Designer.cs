@@ -81,7 +81,7 @@ namespace QuaveVex
             //
             // btnNetworkSetup
             //
-            this.btnNetworkSetup.Enabled = false;
+            this.btnNetworkSetup.Click += new System.EventHandler(this.btnNetworkSetup_Click);
             this.btnNetworkSetup.Name = "btnNetworkSetup";
             this.btnNetworkSetup.Size = new System.Drawing.Size(150, 28);
             this.btnNetworkSetup.TabIndex = 2;

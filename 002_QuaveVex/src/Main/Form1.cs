@@ -214,7 +214,7 @@ namespace QuaveVex
                 unit.DnsUseFlagV6 = (q["IPV6_DNS_AUTO_SW?"] == "ON") ? 1 : 0;
                 unit.DnsAddress1V6 = q["IPV6_DNS_PRIMARY?"];
                 unit.DnsAddress2V6 = q["IPV6_DNS_SECONDARY?"];
-                unit.DnsHostName = q["HOSTNAME?"];
+                unit.DnsHostName = q["HOSTNAME?"].Substring(0, q["HOSTNAME?"].Length - 2);     // "<host name>-<slot>"
                 unit.DnsDomainName = q["DOMAINNAME?"];
                 unit.FtpAccount = "";
                 unit.FtpPassword = "";
@@ -336,6 +336,13 @@ namespace QuaveVex
         #endregion
 
         #region --- Screens ---
+        private void btnNetworkSetup_Click(object sender, EventArgs e)
+        {
+            formNetworkSetup.GetUnitParamArea(ParamData);
+            formNetworkSetup.CopyParamMainToNetSet(UnitParam);
+            formNetworkSetup frm = new formNetworkSetup();
+            frm.Show();
+        }
         #endregion
 
         #region --- Calls from the screens ---
@@ -348,6 +355,14 @@ namespace QuaveVex
         public void MainFormControlTitleBar(bool visible)
         {
             ControlBox = visible;
+        }
+
+        /// <summary>
+        /// Takes the settings applied on the network screen
+        /// </summary>
+        public static void CopyNewUnitData()
+        {
+            formNetworkSetup.TempParam.CopyTo(UnitParam, 0);
         }
 
         /// <summary>
