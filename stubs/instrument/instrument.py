@@ -42,7 +42,7 @@ def unit_defaults(n):
     return dict(manufacturer='ANRITSU', model='MT8870A', fpga='01.00.00', language='SCPI',
                 hostname='mt8870a-%d' % n, domain='', ftp=dict(user='quavevex', password='quavevex'),
                 net=dict(ipver='V4', ipv4_type='STATIC', mask='255.255.255.0', gateway='198.18.%d.254' % n,
-                         dns_auto='OFF', dns1='0', dns2='0', ipv6_type='STATIC', router6='0',
+                         dns_auto='OFF', dns1='', dns2='', ipv6_type='STATIC', router6='0',
                          dns6_auto='OFF', dns6_1='0', dns6_2='0', prefix6='0'),
                 options=dict(hw=[], sw=[], swopt=[], wave=[]), poweron=100, runtime_min=6000, temp=35.0,
                 selftest='OK', freqref='INT', freqref_source='INT', refclk=512, refclk_default=512,
@@ -158,7 +158,7 @@ def integer(lo, hi):
 
 def ipv4_or0(v):
     if v in ('', '0'):
-        return '0'
+        return ''       # not set: read back empty, as the tool writes it
     try:
         return str(ipaddress.IPv4Address(v))
     except ValueError:

@@ -378,6 +378,7 @@ namespace QuaveVex
         /// </summary>
         public void ClickIpv4()
         {
+            System.Threading.Thread.Sleep(int.Parse(GetSetting("NetRestartWait", "2000")));     // NETRESTART takes its time
             SearchUnits();
         }
 
