@@ -223,7 +223,7 @@ namespace QuaveVex
                 unit.DnsUseFlagV6 = (q["IPV6_DNS_AUTO_SW?"] == "ON") ? 1 : 0;
                 unit.DnsAddress1V6 = q["IPV6_DNS_PRIMARY?"];
                 unit.DnsAddress2V6 = q["IPV6_DNS_SECONDARY?"];
-                unit.DnsHostName = q["HOSTNAME?"];
+                unit.DnsHostName = q["HOSTNAME?"].Substring(0, q["HOSTNAME?"].Length - 2);     // "<host name>-<slot>"
                 unit.DnsDomainName = q["DOMAINNAME?"];
                 unit.FtpAccount = "";
                 unit.FtpPassword = "";
@@ -522,6 +522,14 @@ namespace QuaveVex
             ShowScreen(screen);
             screen.DispMaintenanceInfo();
         }
+
+        private void btnNetworkSetup_Click(object sender, EventArgs e)
+        {
+            formNetworkSetup.GetUnitParamArea(ParamData);
+            formNetworkSetup.CopyParamMainToNetSet(UnitParam);
+            formNetworkSetup frm = new formNetworkSetup();
+            frm.Show();
+        }
         #endregion
 
         #region --- Calls from the screens ---
@@ -537,10 +545,19 @@ namespace QuaveVex
         }
 
         /// <summary>
+        /// Takes the settings applied on the network screen
+        /// </summary>
+        public static void CopyNewUnitData()
+        {
+            formNetworkSetup.TempParam.CopyTo(UnitParam, 0);
+        }
+
+        /// <summary>
         /// The units are read again after a network restart (IP_BUF is empty then)
         /// </summary>
         public void ClickIpv4()
         {
+            System.Threading.Thread.Sleep(int.Parse(GetSetting("NetRestartWait", "2000")));     // NETRESTART takes its time
             SearchUnits();
         }
 
