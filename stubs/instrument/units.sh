@@ -57,6 +57,8 @@ start_one() {  # desc n serial addrs...
     local desc=$1 n=$2 sn=$3; shift 3
     stop_one "$sn"
     ip netns del "qv-$n" 2>/dev/null; ip link del "qvh$n" 2>/dev/null
+    # what is sent to a stopped unit's address ends here instead of leaving through the default route
+    ip route replace blackhole 198.18.0.0/15
     ip netns add "qv-$n" || die "ip netns add qv-$n failed"
     ip link add "qvh$n" type veth peer name "qvn$n" netns "qv-$n" || die "veth qvh$n failed"
     ip addr add "198.18.$n.254/24" dev "qvh$n"

@@ -78,6 +78,7 @@ namespace QuaveVex.Tests
             Assert.True(Common.Instatnce.GetFileInfo(list.Trim(), ref name, ref size));
             Assert.Equal("wave.wvi", name);
             Assert.Equal("1234", size.Trim());
+            File.Delete("/tmp/qv-instrument/6201234567/6201000001/user/waveform/wave.wvi");
         }
     }
 }
