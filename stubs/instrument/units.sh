@@ -69,7 +69,9 @@ start_one() {  # desc n serial addrs...
     echo "$n" > "$RUN/$sn.ns"
     rm -rf "${RUN:?}/$sn"          # every start gives the unit's modules fresh, empty file areas
     # the unit must not keep the caller's open files (a flock held around this script) after it returns
+    # nor the caller's working folder (pyftpdlib asks for the process's, and the caller may delete its own)
     ( for fd in /proc/self/fd/*; do fd=${fd##*/}; [ "$fd" -gt 2 ] && eval "exec $fd>&-"; done 2>/dev/null
+      cd "$RUN"
       exec ip netns exec "qv-$n" "$PY" "$HERE/instrument.py" "$desc" "$sn" >"$RUN/$sn.log" 2>&1 </dev/null ) &
     echo $! > "$RUN/$sn.pid"
     wait_port "$1" 5025 10 || die "unit $sn: command port of $1 does not answer (see $RUN/$sn.log)"

@@ -75,7 +75,7 @@ namespace QuaveVex.Tests
                     Field<ucInforCounter>(screen, "ucInforCounterM2").GetInforCnt(out count2);
                     Assert.Equal(new[] { "100", "50", "5" }, new[] { Text(screen, "lblPwrOnCnt"), count2.PowerOnCnt, count2.RemoveCnt });
 
-                    Assert.Equal(new[] { "198.18.1.1", "198.18.1.2", "0.0.0.0", "255.255.255.0", "198.18.1.2", "2", "mt8870a-a", "35.0", "40.0", "" },
+                    Assert.Equal(new[] { "198.18.1.1", "198.18.1.2", "198.18.1.103", "255.255.255.0", "198.18.1.2", "2", "mt8870a-a", "35.0", "40.0", "" },
                                  new[] { "lblIpAddrM1", "lblIpAddrM2", "lblIpAddrM3", "lblSubnetMask", "lblIpAddrCurrentM2", "lblGpibAddrM2",
                                          "txtDnsHostName", "lblTempChs", "lblTempM2", "lblTempM3" }.Select(n => Text(screen, n)).ToArray());
                     // IPv6 router set but not applied yet (no NETRESTART): the setting shows, the current one is none
