@@ -74,7 +74,9 @@ start_one() {  # desc n serial addrs...
       cd "$RUN"
       exec ip netns exec "qv-$n" "$PY" "$HERE/instrument.py" "$desc" "$sn" >"$RUN/$sn.log" 2>&1 </dev/null ) &
     echo $! > "$RUN/$sn.pid"
-    wait_port "$1" 5025 10 || die "unit $sn: command port of $1 does not answer (see $RUN/$sn.log)"
+    for a in "$@"; do
+        wait_port "$a" 5025 10 && wait_port "$a" 21 10 || die "unit $sn: $a does not answer (see $RUN/$sn.log)"
+    done
     echo "unit $sn: netns qv-$n, modules $*"
 }
 
