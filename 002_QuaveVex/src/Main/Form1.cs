@@ -333,6 +333,25 @@ namespace QuaveVex
             return data;
         }
 
+        /// <summary>
+        /// The FTP parameters of a module (the unit's FTP account, else the program's)
+        /// </summary>
+        public static ORGFTP.ComFtpData GetComFtpData(int unit, int module)
+        {
+            bool ownAccount = UnitParam[unit].FtpAccount != "";
+            ORGFTP.ComFtpData ftp = new ORGFTP.ComFtpData();
+            ftp.ModNo = module;
+            ftp.IfKind = 1;
+            ftp.IpAddress = UnitParam[unit].ModuleParam[module].IpAddress_Current;
+            ftp.DnsHostName = UnitParam[unit].DnsHostName;
+            ftp.DnsDomainName = UnitParam[unit].DnsDomainName;
+            ftp.UnitSerialNo = UnitParam[unit].UnitSn;
+            ftp.ModuleSerialNo = UnitParam[unit].ModuleParam[module].ModuleSn;
+            ftp.FtpAccount = ownAccount ? UnitParam[unit].FtpAccount : ParamData.FtpComAc;
+            ftp.FtpPassword = ownAccount ? UnitParam[unit].FtpPassword : ParamData.FtpComPw;
+            return ftp;
+        }
+
         private void ShowScreen(Control screen)
         {
             foreach (Control old in pnlScreen.Controls)
@@ -353,18 +372,7 @@ namespace QuaveVex
                 return;
             }
             TreeNode node = (trvUnit.SelectedNode.Parent == null) ? trvUnit.SelectedNode.Nodes[0] : trvUnit.SelectedNode;
-            int module = (int)node.Tag;
-            bool ownAccount = UnitParam[unit].FtpAccount != "";
-            ORGFTP.ComFtpData ftp = new ORGFTP.ComFtpData();
-            ftp.IfKind = 1;
-            ftp.IpAddress = UnitParam[unit].ModuleParam[module].IpAddress_Current;
-            ftp.ModNo = module;
-            ftp.DnsHostName = UnitParam[unit].DnsHostName;
-            ftp.DnsDomainName = UnitParam[unit].DnsDomainName;
-            ftp.UnitSerialNo = UnitParam[unit].UnitSn;
-            ftp.ModuleSerialNo = UnitParam[unit].ModuleParam[module].ModuleSn;
-            ftp.FtpAccount = ownAccount ? UnitParam[unit].FtpAccount : ParamData.FtpComAc;
-            ftp.FtpPassword = ownAccount ? UnitParam[unit].FtpPassword : ParamData.FtpComPw;
+            ORGFTP.ComFtpData ftp = GetComFtpData(unit, (int)node.Tag);
 
             FileTransfer screen = new FileTransfer();
             screen.dgMainFormEnable = MainFormEnable;
@@ -446,15 +454,7 @@ namespace QuaveVex
             ORGFTP.ComFtpData[] ftp = new ORGFTP.ComFtpData[4];
             for (int i = 0; i < 4; i++)
             {
-                ftp[i].ModNo = i;
-                ftp[i].IfKind = 1;
-                ftp[i].IpAddress = UnitParam[unit].ModuleParam[i].IpAddress_Current;
-                ftp[i].DnsHostName = UnitParam[unit].DnsHostName;
-                ftp[i].DnsDomainName = UnitParam[unit].DnsDomainName;
-                ftp[i].FtpAccount = (UnitParam[unit].FtpAccount == "") ? ParamData.FtpComAc : UnitParam[unit].FtpAccount;
-                ftp[i].FtpPassword = (UnitParam[unit].FtpPassword == "") ? ParamData.FtpComPw : UnitParam[unit].FtpPassword;
-                ftp[i].UnitSerialNo = UnitParam[unit].UnitSn;
-                ftp[i].ModuleSerialNo = UnitParam[unit].ModuleParam[i].ModuleSn;
+                ftp[i] = GetComFtpData(unit, i);
             }
             ModuleUpgrade screen = new ModuleUpgrade();
             screen.MakeUpgradeScreen(ftp);
