@@ -143,8 +143,7 @@ namespace QuaveVex
             if (IP_BUF.Length == 0)
             {
                 Vxi11Search search = new Vxi11Search();
-                List<DeviceInfo> devices = search.Search(Vxi11Search.ExpandAddresses(GetSetting("SearchAddresses", "")),
-                                                         int.Parse(GetSetting("SearchWait", "1000")));
+                List<DeviceInfo> devices = DiscoverInstruments(search);
                 IP_BUF = devices.ConvertAll(d => d.m_strIPAddress).ToArray();
                 IP_BUF_Port = devices.ConvertAll(d => search.Ports[d.m_strIPAddress].ToString()).ToArray();
             }
@@ -177,14 +176,19 @@ namespace QuaveVex
         }
 
         /// <summary>
+        /// The VXI-11 discovery over the search addresses of the settings
+        /// </summary>
+        public static List<DeviceInfo> DiscoverInstruments(Vxi11Search search)
+        {
+            return search.Search(Vxi11Search.ExpandAddresses(GetSetting("SearchAddresses", "")), int.Parse(GetSetting("SearchWait", "1000")));
+        }
+
+        /// <summary>
         /// Reads one address and puts its module into the unit of its chassis serial
         /// </summary>
         private static void ReadModule(string address, List<structUnit> units)
         {
-            NIVISA.ComOpenData data = new NIVISA.ComOpenData();
-            data.ConnectIf = ParamData.ConnectIf;
-            data.IpAddress = address;
-            data.ModuleNo = 999;
+            NIVISA.ComOpenData data = NIVISA.AddressOpenData(address);
             Dictionary<string, string> q = new Dictionary<string, string>();
             foreach (string key in new string[] { "MFSERIAL?", "SYSSLOT?", "SYSSERIAL?", "SYSVER?", "SYSINFO?", "MFINFO?",
                 "GPIBADDR?", "TRM?", "DELM?", "IPVER?", "IPV4_TYPE?", "IPV4_STATIC_ADDR_ALLMODULE?", "IPV4_STATIC_SUBNETMASK?",

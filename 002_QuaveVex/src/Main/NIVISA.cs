@@ -60,6 +60,20 @@ namespace QuaveVex
             NIVISA_Timeout = 5000;
         }
 
+        /// <summary>
+        /// The parameters of an address that is no known module (ModuleNo 999)
+        /// </summary>
+        public static ComOpenData AddressOpenData(string address)
+        {
+            ComOpenData data = new ComOpenData();
+            data.ConnectIf = "IPv4";
+            data.IpAddress = address;
+            data.ModuleNo = 999;
+            data.DnsHostName = "";
+            data.DnsDomainName = "";
+            return data;
+        }
+
         public void SetForceVxi11(bool force)
         {
             m_ForceVxi11 = force;

@@ -28,22 +28,13 @@ namespace QuaveVex
         /// Finds the instruments with the VXI-11 discovery over the search addresses and asks each its module serial:
         /// address -> SYSSERIAL? reply
         /// </summary>
-        public static Dictionary<string, string> SearchModuleSerials(string connectIf)
+        public static Dictionary<string, string> SearchModuleSerials()
         {
             Dictionary<string, string> serials = new Dictionary<string, string>();
-            VXI_11_DiscoveryLib.Vxi11Search search = new VXI_11_DiscoveryLib.Vxi11Search();
-            foreach (VXI_11_DiscoveryLib.DeviceInfo device in search.Search(
-                VXI_11_DiscoveryLib.Vxi11Search.ExpandAddresses(Form1.GetSetting("SearchAddresses", "")),
-                int.Parse(Form1.GetSetting("SearchWait", "1000"))))
+            foreach (VXI_11_DiscoveryLib.DeviceInfo device in Form1.DiscoverInstruments(new VXI_11_DiscoveryLib.Vxi11Search()))
             {
-                NIVISA.ComOpenData comArg = new NIVISA.ComOpenData();
-                comArg.ConnectIf = connectIf;
-                comArg.IpAddress = device.m_strIPAddress;
-                comArg.ModuleNo = 999;
-                comArg.DnsHostName = "";
-                comArg.DnsDomainName = "";
                 string serial;
-                if (NIVISA.Instatnce.ComAutoQuery(comArg, "SYSSERIAL?", out serial))
+                if (NIVISA.Instatnce.ComAutoQuery(NIVISA.AddressOpenData(device.m_strIPAddress), "SYSSERIAL?", out serial))
                 {
                     serials.Add(device.m_strIPAddress, serial);
                 }

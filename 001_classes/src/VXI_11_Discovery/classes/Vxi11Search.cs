@@ -226,13 +226,7 @@ namespace VXI_11_DiscoveryLib
         /// </summary>
         private static DeviceInfo GetDeviceInfo(string address)
         {
-            NIVISA.ComOpenData data = new NIVISA.ComOpenData();
-            data.ConnectIf = "IPv4";
-            data.IpAddress = address;
-            data.ModuleNo = 999;
-            data.GpibAddress = 0;
-            data.DnsHostName = string.Empty;
-            data.DnsDomainName = string.Empty;
+            NIVISA.ComOpenData data = NIVISA.AddressOpenData(address);
 
             string reply = string.Empty;
             NIVISA.Instatnce.SetForceVxi11(true);

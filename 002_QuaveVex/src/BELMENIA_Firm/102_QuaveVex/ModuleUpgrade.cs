@@ -1806,7 +1806,7 @@ namespace QuaveVex
             Form1.WriteTraceLog("ModuleUpgrade", "VXI_11Search", "Start");
 
             m_arrayUpdateVXI11Result.Clear();
-            foreach (KeyValuePair<string, string> device in UpgradeCommon.SearchModuleSerials(m_ConnectIf))
+            foreach (KeyValuePair<string, string> device in UpgradeCommon.SearchModuleSerials())
             {
                 UpdateVXI11Result found = new UpdateVXI11Result();
                 found.IpAddress_Current = device.Key;
