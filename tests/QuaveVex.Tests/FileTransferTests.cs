@@ -105,6 +105,44 @@ namespace QuaveVex.Tests
             }
         }
 
+        [Fact]
+        public void PcFolderUp_GoesToTheFolderAbove_WhichShowsNoUpWhereNoFolderIsAboveIt()
+        {
+            string pc = NewPcFolder();      // a folder in /tmp, a folder right under the top
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes())
+                using (Form1 f = new Form1())
+                {
+                    FileTransfer screen = OpenScreen(f, pc);
+                    DataGridView list = Grid(screen, "lstPcDir");
+
+                    DoubleClick(list, "..\\");
+                    List<string> names = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList();
+                    Assert.Contains(Path.GetFileName(pc) + "\\", names);
+                    Assert.DoesNotContain("..\\", names);
+
+                    DoubleClick(list, Path.GetFileName(pc) + "\\");
+                    Assert.Equal("..\\", list.Rows[0].Cells[0].Value);
+                    Assert.Empty(boxes.Texts);
+                }
+            }
+            finally
+            {
+                Directory.Delete(pc, true);
+            }
+        }
+
+        /// <summary>A user's double-click on the row of that name (its first click selects it)</summary>
+        internal static void DoubleClick(DataGridView list, string name)
+        {
+            DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == name);
+            list.ClearSelection();
+            row.Selected = true;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+        }
+
         static string NewPcFolder()
         {
             string pc = Path.Combine(Path.GetTempPath(), "qv-filetransfer-" + Guid.NewGuid().ToString("N"));

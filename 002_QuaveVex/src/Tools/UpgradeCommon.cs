@@ -16,7 +16,7 @@ namespace QuaveVex
         {
             foreach (DataGridViewRow row in files.SelectedRows)
             {
-                if (row.Cells[(int)Form1.Columns.FILENAME].Value.ToString().IndexOf("MT887") != -1)
+                if (Convert.ToString(row.Cells[(int)Form1.Columns.FILENAME].Value).IndexOf("MT887") != -1)
                 {
                     return true;
                 }

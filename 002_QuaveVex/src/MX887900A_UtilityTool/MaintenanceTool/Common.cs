@@ -209,9 +209,9 @@ namespace QuaveVex
             }
             DirectoryInfo info = new DirectoryInfo(".");
 
-            labelDir.Text = sPrev;
+            labelDir.Text = sPrev.Substring(0, 1) + sPrev.Substring(1).Replace('/', '\\');
             ListDir.Rows.Clear();
-            if (txtPcDir.Text.Substring(txtPcDir.Text.Length - 2, 1) != ":")
+            if (txtPcDir.Text.Substring(txtPcDir.Text.Length - 2, 1) != ":" && txtPcDir.Text.LastIndexOf('\\', txtPcDir.Text.Length - 2) > 0)
             {
                 ListDir.Rows.Add("..\\");
             }
