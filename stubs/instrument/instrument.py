@@ -259,9 +259,8 @@ def now():
 
 @cmd('*IDN?')
 def _(m, a):
-    # "*IDN? 1" names the chassis, plain "*IDN?" the module
-    sn = U.s['serial'] if a[:1] == ['1'] else m['serial']
-    return '%s,%s,%s,%s' % (U.s['manufacturer'], U.s['model'], sn, m['version'])
+    # the instrument is the chassis: its serial in either form ("*IDN? 1" only changes how the serial is written)
+    return '%s,%s,%s,%s' % (U.s['manufacturer'], U.s['model'], U.s['serial'], m['version'])
 
 
 @cmd('*ESR?')

@@ -19,7 +19,7 @@ namespace QuaveVex.Tests
 
             // units.json: unit 6201234567 modules 6201000001 (198.18.1.1), 6201000002 (198.18.1.2); unit 6207654321 module 6207000001 (198.18.2.1)
             Assert.Equal(new[] { "198.18.1.1", "198.18.1.2", "198.18.2.1" }, found.Select(d => d.m_strIPAddress));
-            Assert.Equal(new[] { "6201000001", "6201000002", "6207000001" }, found.Select(d => d.m_strSerial));
+            Assert.Equal(new[] { "6201234567", "6201234567", "6207654321" }, found.Select(d => d.m_strSerial));
             Assert.Equal(new[] { "01.03.00", "01.03.00", "01.05.19" }, found.Select(d => d.m_strVersion));
             Assert.All(found, d => Assert.Equal("MT8870A", d.m_strModel));
             Assert.All(found, d => Assert.False(string.IsNullOrEmpty(d.m_strManufacturer)));

@@ -48,14 +48,14 @@ namespace QuaveVex.Tests
                     formNetworkSetup setup;
                     NetworkSettings settings = OpenNetworkSetup(form, out setup);
                     Field<TextBox>(settings, "txtDnsHostName").Text = "qv-net";
-                    Field<TextBox>(settings, "txtModuleIpV4_2").Text = "198.18.1.3";
+                    Field<TextBox>(settings, "txtModuleIpV4_2").Text = "198.18.1.5";
                     Field<Button>(setup, "btnUpdate").PerformClick();
 
                     Assert.Equal(new[] { "Setup all parameter?" }, boxes.Texts);
                     Assert.Equal("qv-net", Form1.UnitParam[0].DnsHostName);
-                    Assert.Equal("198.18.1.3", Form1.UnitParam[0].ModuleParam[1].IpAddress_Current);
+                    Assert.Equal("198.18.1.5", Form1.UnitParam[0].ModuleParam[1].IpAddress_Current);
                     Assert.Equal("6201000002", Form1.UnitParam[0].ModuleParam[1].ModuleSn);
-                    Assert.Equal("qv-net-2", Query("198.18.1.3", "HOSTNAME?"));
+                    Assert.Equal("qv-net-2", Query("198.18.1.5", "HOSTNAME?"));
                 }
             }
             finally

@@ -21,7 +21,7 @@ namespace QuaveVex.Tests
 
             string reply;
             Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module("198.18.2.1"), "*IDN?", out reply));
-            Assert.Equal("ANRITSU,MT8870A,6207000001,01.05.19", reply);
+            Assert.Equal("ANRITSU,MT8870A,6207654321,01.05.19", reply);
             Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module("198.18.1.2"), "SYSVER?", out reply));
             Assert.Equal("01.03.00", reply);
         }

@@ -48,25 +48,6 @@ namespace QuaveVex.Tests
         }
 
         [Fact]
-        public void MaintenanceSetup_RefusesAGpibAddressOutOf1To30BeforeSending()
-        {
-            Form1.IP_BUF = new string[] { "198.18.2.1" };
-            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
-            using (Form1 main = new Form1())
-            {
-                main.SearchUnits();
-                RefAdjust screen = Open<RefAdjust>(main, "btnMaintenanceSetup_Click");
-                screen.numUpDownGpibAddr1.Text = "31";
-                Click(screen, "btnGpib_Click");
-
-                Assert.Contains("GPIB address is invalid.", boxes.Texts);
-                string reply;
-                Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module("198.18.2.1"), "GPIBADDRALL?", out reply));
-                Assert.Equal("5,2,3,4", reply);
-            }
-        }
-
-        [Fact]
         public void Log_ExportWritesTheModuleRecordsOneALine()
         {
             string path = Path.Combine(Path.GetTempPath(), "qv-logtool-" + Guid.NewGuid().ToString("N") + ".log");

@@ -24,29 +24,31 @@ namespace QuaveVex.Tests
         }
 
         /// <summary>
-        /// Opens Upgrade for unit 1 as the main window does, selects the package, checks the modules and runs it;
+        /// Opens the upgrade screen of the main window's button, reaches the package as a user does (Refresh on the folder
+        /// above it, a double-click on the folder that holds it), selects it, checks the first modules (Upgrade) and runs it;
         /// returns the summary rows (clicking OK once they show)
         /// </summary>
-        static List<string> RunUpgrade(Form1 main, string package, string content, int modules)
+        static List<string> RunUpgrade<T>(Form1 main, string button, string package, string content, int modules = 0) where T : Control
         {
             string dir = Path.Combine(Path.GetTempPath(), "qv-upgrade-test");
-            Directory.CreateDirectory(dir);
-            foreach (string old in Directory.GetFiles(dir))
+            Directory.CreateDirectory(Path.Combine(dir, "packages"));
+            foreach (string old in Directory.GetFiles(Path.Combine(dir, "packages")))
             {
                 File.Delete(old);
             }
-            File.WriteAllText(Path.Combine(dir, package), content);
+            File.WriteAllText(Path.Combine(dir, "packages", package), content);
 
-            Call(main, "btnUpgrade_Click");
-            ModuleUpgrade screen = ((Control)Field(main, "pnlScreen")).Controls.OfType<ModuleUpgrade>().Single();
+            Call(main, button);
+            T screen = ((Control)Field(main, "pnlScreen")).Controls.OfType<T>().Single();
             ((TextBox)Field(screen, "txtPcDir")).Text = dir + "\\";
             Call(screen, "m_btnRefresh_Click");
             DataGridView files = (DataGridView)Field(screen, "lstPcDir");
+            FileTransferTests.DoubleClick(files, "packages\\");
             files.ClearSelection();
             files.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == package).Selected = true;
             for (int i = 0; i < modules; i++)
             {
-                screen.trvModule.Nodes[i].Checked = true;
+                ((ModuleUpgrade)(Control)screen).trvModule.Nodes[i].Checked = true;
             }
 
             List<string> rows = new List<string>();
@@ -82,14 +84,72 @@ namespace QuaveVex.Tests
                 using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
                 using (Form1 main = new Form1())
                 {
-                    main.SearchUnits();
-                    List<string> rows = RunUpgrade(main, "MU887000A_010600.inst", "VERSION=01.06.00\n", 2);
+                    main.Show();
+                    List<string> rows = RunUpgrade<ModuleUpgrade>(main, "btnUpgrade_Click", "MU887000A_010600.inst", "VERSION=01.06.00\n", 2);
 
                     Assert.Equal(new[] { "6201234567|6201000001|Firmware successfully upgraded|01.06.00|06.00.01",
                                          "6201234567|6201000002|Firmware successfully upgraded|01.06.00|06.00.01" }, rows);
                     Assert.Empty(boxes.Texts.Where(t => t != "Start upgrade?"));
                     Assert.Equal("01.06.00", Form1.UnitParam[0].ModuleParam[0].SYSVER);
                     Assert.Equal("01.06.00", Form1.UnitParam[0].ModuleParam[1].SYSVER);
+                }
+            }
+            finally
+            {
+                Instruments.Start(Instruments.Unit1);
+            }
+        }
+
+        [Fact]
+        public void BatchUpgrade_OfBothUnits_EndsWithEveryModuleAtThePackageVersion()
+        {
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2", "198.18.2.1" };
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+                using (Form1 main = new Form1())
+                {
+                    main.Show();
+                    List<string> rows = RunUpgrade<AllUpgrade>(main, "btnAllUpgrade_Click", "MU887000A_010700.inst", "VERSION=01.07.00\n");
+
+                    Assert.Equal(new[] { "6201234567|6201000001|Firmware successfully upgraded|01.07.00|06.00.01",
+                                         "6201234567|6201000002|Firmware successfully upgraded|01.07.00|06.00.01",
+                                         "6207654321|6207000001|Firmware successfully upgraded|01.07.00|06.00.00" }, rows);
+                    Assert.Equal(new[] { "Start batch upgrade?" }, boxes.Texts);
+                    foreach (string address in Form1.IP_BUF)
+                    {
+                        string version;
+                        Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module(address), "SYSVER?", out version));
+                        Assert.Equal("01.07.00", version);
+                    }
+                }
+            }
+            finally
+            {
+                Instruments.Start(Instruments.Unit1, Instruments.Unit2);
+            }
+        }
+
+        [Fact]
+        public void UpgradeResult_ShowsAFailedModuleUpgradeAsFailed_WithTheVersionsTheModulesAnswer()
+        {
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2", "198.18.2.1" };
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+                using (Form1 main = new Form1())
+                {
+                    main.Show();
+                    RunUpgrade<ModuleUpgrade>(main, "btnUpgrade_Click", "MU887000A_010600.inst", "VERSION=01.06.00\nRESULT=2\n", 1);
+
+                    Call(main, "btnSearch_Click");      // the failed module is left out of the search that follows the upgrade
+                    Call(main, "btnUpgradeResult_Click");
+                    DataGridView grid = (DataGridView)Field(((Control)Field(main, "pnlScreen")).Controls.OfType<UpgradeResult>().Single(), "dataGridView1");
+                    Assert.Equal(new[] { "6201234567|6201000001|Upgrade failed and recovery was not successful.  There may be a hardware problem.  \n" +
+                                             "Try the installation again.|01.03.00|06.00.01",
+                                         "6201234567|6201000002|Firmware or Control FPGA successfully upgraded|01.03.00|06.00.01",
+                                         "6207654321|6207000001|Firmware or Control FPGA successfully upgraded|01.05.19|06.00.00" },
+                        grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
                 }
             }
             finally
@@ -106,7 +166,7 @@ namespace QuaveVex.Tests
             using (Form1 main = new Form1())
             {
                 main.SearchUnits();
-                List<string> rows = RunUpgrade(main, "notes.inst", "just some text\n", 1);
+                List<string> rows = RunUpgrade<ModuleUpgrade>(main, "btnUpgrade_Click", "notes.inst", "just some text\n", 1);
 
                 Assert.Contains("An error occurred during the firmware package check.  " +
                                 "The file may be corrupted or it may not be the correct installer.", boxes.Texts);

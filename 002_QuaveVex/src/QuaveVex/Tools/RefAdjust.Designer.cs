@@ -372,7 +372,7 @@ namespace QuaveVex
             // 
             this.numUpDownGpibAddr4.Location = new System.Drawing.Point(450, 64);
             this.numUpDownGpibAddr4.Maximum = new decimal(new int[] {
-            31,
+            30,
             0,
             0,
             0});
@@ -396,7 +396,7 @@ namespace QuaveVex
             // 
             this.numUpDownGpibAddr3.Location = new System.Drawing.Point(352, 64);
             this.numUpDownGpibAddr3.Maximum = new decimal(new int[] {
-            31,
+            30,
             0,
             0,
             0});
@@ -420,7 +420,7 @@ namespace QuaveVex
             // 
             this.numUpDownGpibAddr2.Location = new System.Drawing.Point(250, 64);
             this.numUpDownGpibAddr2.Maximum = new decimal(new int[] {
-            31,
+            30,
             0,
             0,
             0});
@@ -444,7 +444,7 @@ namespace QuaveVex
             // 
             this.numUpDownGpibAddr1.Location = new System.Drawing.Point(151, 64);
             this.numUpDownGpibAddr1.Maximum = new decimal(new int[] {
-            31,
+            30,
             0,
             0,
             0});
