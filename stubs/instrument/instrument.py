@@ -517,10 +517,36 @@ def _(m, a):
     threading.Thread(target=net_restart, daemon=True).start()
 
 
+# ---- files the program puts over FTP and then has checked
+RECEIVING = set()   # paths an FTP upload is still writing
+
+
+class ModuleFtp(FTPHandler):
+    """A module's FTP server; notes the files it is still receiving."""
+    def ftp_STOR(self, file, mode='w'):
+        RECEIVING.add(file)
+        if FTPHandler.ftp_STOR(self, file, mode) is None:
+            RECEIVING.discard(file)
+
+    def on_file_received(self, file):
+        RECEIVING.discard(file)
+
+    on_incomplete_file_received = on_file_received
+
+
+def received(f):
+    """The path f once no upload is writing it: the program does not wait for the end of its put (ORGFTP
+    aborts the request), so a check that follows it may come while the file is still being written."""
+    end = time.time() + 5
+    while f in RECEIVING and time.time() < end:
+        time.sleep(0.05)
+    return f
+
+
 # ---- licence: the stand-in never installs a licence
 @cmd('KEYCHECK?')
 def _(m, a):
-    f = os.path.join(m['home'], 'install', 'license', os.path.basename(need(a, 1)[0]))
+    f = received(os.path.join(m['home'], 'install', 'license', os.path.basename(need(a, 1)[0])))
     if not os.path.isfile(f):
         return '1'
     ptype = sn = None
@@ -545,7 +571,7 @@ def _(m, a):
 def read_package(m, fname):
     """-> (code, info) with the FIRMCHECK? codes: 0 ok, 1 not found, 2 incorrect file, 3 corrupted,
     4 version not compatible, 5 other."""
-    f = os.path.join(m['home'], 'install', 'package', os.path.basename(fname))
+    f = received(os.path.join(m['home'], 'install', 'package', os.path.basename(fname)))
     if not os.path.isfile(f):
         return 1, None
     if not f.endswith('.inst'):
@@ -838,7 +864,7 @@ class Listener:
         us.settimeout(0.5)
         auth = DummyAuthorizer()
         auth.add_user(U.s['ftp']['user'], U.s['ftp']['password'], m['home'], perm='elradfmwMT')
-        fh = type('FtpHandler%d' % m['slot'], (FTPHandler,), dict(authorizer=auth, banner='MT8870A stand-in FTP'))
+        fh = type('FtpHandler%d' % m['slot'], (ModuleFtp,), dict(authorizer=auth, banner='MT8870A stand-in FTP'))
         fs = FTPServer((addr, FTP_PORT), fh, ioloop=IOLoop())
         stop = threading.Event()
         self.parts = (cs, us, fs, stop)
