@@ -533,6 +533,20 @@ class ModuleFtp(FTPHandler):
 
     on_incomplete_file_received = on_file_received
 
+    def close(self):
+        """The client may drop the control connection right after writing a put (ORGFTP aborts its request);
+        like an instrument's server, read that put to the end of its data connection before closing."""
+        dc = self.data_channel
+        if dc is not None and dc.receive and not dc._closed:
+            dc.socket.settimeout(2)
+            try:
+                for chunk in iter(lambda: dc.socket.recv(65536), b''):
+                    dc.file_obj.write(dc._data_wrapper(chunk) if dc._data_wrapper else chunk)
+                dc.transfer_finished = True
+            except OSError:
+                pass
+        FTPHandler.close(self)
+
 
 def received(f):
     """The path f once no upload is writing it: the program does not wait for the end of its put (ORGFTP
