@@ -18,6 +18,18 @@ namespace QuaveVex.Tests
             return o.GetType().GetField(name, Any).GetValue(o);
         }
 
+        /// <summary>The screen the main window shows</summary>
+        static T Screen<T>(Form1 main) where T : Control
+        {
+            return ((Control)Field(main, "pnlScreen")).Controls.OfType<T>().Single();
+        }
+
+        /// <summary>A grid's rows, their cells joined with "|"</summary>
+        static IEnumerable<string> Rows(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+        }
+
         static void Call(object o, string name)
         {
             o.GetType().GetMethod(name, Any, null, new Type[] { typeof(object), typeof(EventArgs) }, null).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -39,7 +51,7 @@ namespace QuaveVex.Tests
             File.WriteAllText(Path.Combine(dir, "packages", package), content);
 
             Call(main, button);
-            T screen = ((Control)Field(main, "pnlScreen")).Controls.OfType<T>().Single();
+            T screen = Screen<T>(main);
             ((TextBox)Field(screen, "txtPcDir")).Text = dir + "\\";
             Call(screen, "m_btnRefresh_Click");
             DataGridView files = (DataGridView)Field(screen, "lstPcDir");
@@ -61,10 +73,7 @@ namespace QuaveVex.Tests
                     {
                         if (summary.btnOK.Visible && rows.Count == 0)
                         {
-                            foreach (DataGridViewRow row in summary.dgvSummary.Rows)
-                            {
-                                rows.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
-                            }
+                            rows.AddRange(Rows(summary.dgvSummary));
                             summary.btnOK.PerformClick();
                         }
                     }
@@ -144,12 +153,11 @@ namespace QuaveVex.Tests
 
                     Call(main, "btnSearch_Click");      // the failed module is left out of the search that follows the upgrade
                     Call(main, "btnUpgradeResult_Click");
-                    DataGridView grid = (DataGridView)Field(((Control)Field(main, "pnlScreen")).Controls.OfType<UpgradeResult>().Single(), "dataGridView1");
                     Assert.Equal(new[] { "6201234567|6201000001|Upgrade failed and recovery was not successful.  There may be a hardware problem.  \n" +
                                              "Try the installation again.|01.03.00|06.00.01",
                                          "6201234567|6201000002|Firmware or Control FPGA successfully upgraded|01.03.00|06.00.01",
                                          "6207654321|6207000001|Firmware or Control FPGA successfully upgraded|01.05.19|06.00.00" },
-                        grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                        Rows((DataGridView)Field(Screen<UpgradeResult>(main), "dataGridView1")));
                 }
             }
             finally

@@ -211,7 +211,7 @@ namespace QuaveVex
 
             labelDir.Text = sPrev.Substring(0, 1) + sPrev.Substring(1).Replace('/', '\\');
             ListDir.Rows.Clear();
-            if (txtPcDir.Text.Substring(txtPcDir.Text.Length - 2, 1) != ":" && txtPcDir.Text.LastIndexOf('\\', txtPcDir.Text.Length - 2) > 0)
+            if (txtPcDir.Text.LastIndexOf('\\', txtPcDir.Text.Length - 2) > 0)
             {
                 ListDir.Rows.Add("..\\");
             }
