@@ -266,6 +266,8 @@ namespace QuaveVex
                         this.Visible = true;
                         this.Dock = System.Windows.Forms.DockStyle.Fill;
                         this.Enabled = true;
+                        //メイン画面許可
+                        dgMainFormEnable(true);
 
                         btnEntry.Enabled = false;
                         Common.DisplyDir(txtPcDir.Text, "",

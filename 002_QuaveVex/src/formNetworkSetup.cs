@@ -65,7 +65,7 @@ namespace QuaveVex
         /// <param name="pp"></param>
         public static void CopyParamNetSetToMain(Form1.structUnit[] pp)
         {
-            pp = TempParam;
+            TempParam.CopyTo(pp, 0);
         }
         private void formNetworkSetup_Load_1(object sender, EventArgs e)
         {
@@ -517,9 +517,10 @@ namespace QuaveVex
                             return ErrFlag;
                         }
                     }
+                    Check_Address = strUnit.DnsAddress2V6;
                     for (cc = 0; cc < 4; cc++)
                     {
-                        if (TempParam[aa].ModuleParam[cc].IpAddressV6 == Check_Address && Check_Address != "")
+                        if (TempParam[aa].ModuleParam[cc].IpAddressV6 == Check_Address && Check_Address != "" && Check_Address != "0")
                         {
                             ErrMsg = string.Format("V6 DNS Secondary and Unit [{0}]({1}) IP Address (Slot{2}) have the same value.",
                                                     aa + 1, strUnit.UnitSn, cc + 1);
@@ -651,7 +652,7 @@ namespace QuaveVex
                     }
                     if (fstmod < 0)
                     {
-                        break;
+                        continue;
                     }
 
                     // Unit Setup

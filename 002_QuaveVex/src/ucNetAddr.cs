@@ -116,7 +116,7 @@ namespace QuaveVex
                             break;
                         }
                     }
-                    catch (System.FormatException)
+                    catch (System.SystemException)      // FormatException, OverflowException
                     {
                         result = false;
                         break;
@@ -147,12 +147,21 @@ namespace QuaveVex
                             result = false;
                             break;
                         }
+                        if (wAdr != "")
+                        {
+                            int.Parse(wAdr, System.Globalization.NumberStyles.AllowHexSpecifier);
+                        }
                     }
                     catch (System.FormatException)
                     {
                         result = false;
                         break;
                     }
+                }
+                // 8グループ（"::"で省略時はそれ以下）
+                if (result && (ipadr.Length > 9 || (ipadr.Length != 8 && !txtModuleIp.Text.Contains("::"))))
+                {
+                    result = false;
                 }
             }
 
@@ -170,8 +179,7 @@ namespace QuaveVex
                 // 入力なしは range外と判断
                 return -1;
             }
-            result = int.Parse(txtModuleGpib.Text);
-            if (result < 1)
+            if (!int.TryParse(txtModuleGpib.Text, out result) || result < 1)
             {
                 result = 0;
             }

@@ -534,7 +534,7 @@ class ModuleFtp(FTPHandler):
     on_incomplete_file_received = on_file_received
 
     def close(self):
-        """The client may drop the control connection right after writing a put (ORGFTP aborts its request);
+        """The client may drop the control connection right after writing a put (ORGFTP aborts a put the user stops);
         like an instrument's server, read that put to the end of its data connection before closing."""
         dc = self.data_channel
         if dc is not None and dc.receive and not dc._closed:

@@ -47,18 +47,12 @@ namespace QuaveVex.Tests
             Instruments.Start(Instruments.Unit1);
         }
 
-        [Fact]
-        public void Log_ExportWritesTheModuleRecordsOneALine()
+        /// <summary>Clicks an Export button of the log screen and saves as path in the file dialog</summary>
+        static void Export(LogTool screen, string handler, string path)
         {
-            string path = Path.Combine(Path.GetTempPath(), "qv-logtool-" + Guid.NewGuid().ToString("N") + ".log");
-            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
-            using (MessageBoxes boxes = new MessageBoxes())
-            using (Form1 main = new Form1())
+            SaveFileDialog dialog = Field<SaveFileDialog>(screen, "m_saveFileDialog");
             using (Timer saveAs = new Timer())
             {
-                main.SearchUnits();
-                LogTool screen = Open<LogTool>(main, "btnLog_Click");
-                SaveFileDialog dialog = Field<SaveFileDialog>(screen, "m_saveFileDialog");
                 saveAs.Interval = 200;
                 saveAs.Tick += delegate
                 {
@@ -66,13 +60,45 @@ namespace QuaveVex.Tests
                     ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
                 };
                 saveAs.Start();
-                Click(screen, "btnExportLogM1_Click");
-                saveAs.Stop();
+                Click(screen, handler);
+            }
+        }
 
+        [Fact]
+        public void Log_ExportWritesTheModuleRecordsOneALine()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "qv-logtool-" + Guid.NewGuid().ToString("N") + ".log");
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form1 main = new Form1())
+            {
+                main.SearchUnits();
+                Export(Open<LogTool>(main, "btnLog_Click"), "btnExportLogM1_Click", path);
+
+                Assert.Equal(new[] { "Information data save:" + Path.GetFileName(path) }, boxes.Texts);
                 Assert.Equal(new string[] { "2024/01/10 09:00:00 Power on", "2024/01/10 09:05:12 Self test OK", "2024/01/11 17:30:00 Power off" },
                     File.ReadAllLines(path));
             }
             File.Delete(path);
+        }
+
+        [Fact]
+        public void Log_ExportFromAModuleThatNoLongerAnswers_SaysTheDataWasNotSaved()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "qv-logtool-" + Guid.NewGuid().ToString("N") + ".log");
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2" };
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Form1 main = new Form1())
+            {
+                main.SearchUnits();
+                LogTool screen = Open<LogTool>(main, "btnLog_Click");
+                // module 2 gone from its address since the screen opened (a free address of its unit's network)
+                screen.ComOpenParam[1].IpAddress = "198.18.1.9";
+                Export(screen, "btnExportLogM2_Click", path);
+
+                Assert.Equal(new[] { "Information data save error:" + Path.GetFileName(path) }, boxes.Texts);
+                Assert.False(File.Exists(path));
+            }
         }
     }
 }

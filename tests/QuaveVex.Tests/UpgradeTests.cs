@@ -140,6 +140,31 @@ namespace QuaveVex.Tests
         }
 
         [Fact]
+        public void BatchUpgrade_LeavesAUnitThatIsNotEnabledUnchecked_AndUpgradesTheOtherUnit()
+        {
+            Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2", "198.18.2.1" };
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+                using (Form1 main = new Form1())
+                {
+                    main.Show();
+                    Form1.UnitParam[0].UnitEnable = 0;      // as a licence installed on it leaves it until the next search
+                    List<string> rows = RunUpgrade<AllUpgrade>(main, "btnAllUpgrade_Click", "MU887000A_010700.inst", "VERSION=01.07.00\n");
+
+                    Assert.Equal(new[] { "6207654321|6207000001|Firmware successfully upgraded|01.07.00|06.00.00" }, rows);
+                    string version;
+                    Assert.True(NIVISA.Instatnce.ComAutoQuery(Instruments.Module("198.18.1.1"), "SYSVER?", out version));
+                    Assert.Equal("01.03.00", version);
+                }
+            }
+            finally
+            {
+                Instruments.Start(Instruments.Unit2);
+            }
+        }
+
+        [Fact]
         public void UpgradeResult_ShowsAFailedModuleUpgradeAsFailed_WithTheVersionsTheModulesAnswer()
         {
             Form1.IP_BUF = new string[] { "198.18.1.1", "198.18.1.2", "198.18.2.1" };

@@ -133,14 +133,14 @@ namespace QuaveVex
         /// </summary>
         public void MakeUnitTree()
         {
-            //有効なUnitの数だけ作成する
+            //Unitの数だけ作成し（ノード番号＝Unit番号）、有効なUnitを選択する
             for (int i = 0; i < this.pblUnitCnt; i++)
             {
+                this.trvAllUnit.Nodes.Add("MT8870A (S/N: " + UnitParam[i].UnitSn.ToString()
+                                          + ", Ver " + UnitParam[i].FpgaVer.ToString()
+                                          + ")");
                 if (this.UnitParam[i].UnitEnable != 0)
                 {
-                    this.trvAllUnit.Nodes.Add("MT8870A (S/N: " + UnitParam[i].UnitSn.ToString()
-                                              + ", Ver " + UnitParam[i].FpgaVer.ToString()
-                                              + ")");
                     this.trvAllUnit.Nodes[this.trvAllUnit.Nodes.Count - 1].Checked = true;
                 }
             }
@@ -915,7 +915,11 @@ namespace QuaveVex
                             for (int j = 0; j < 4; ++j)
                             {
                                 this.UnitParam[i].ModuleParam[j].UpgradeParam.ResultMsg = "File transmission halted";
-                                this.UnitParam[i].ModuleParam[j].UpgradeParam.FTPStatus = m_strCancel;
+                                //転送済みのモジュールは下の削除処理の対象として残す
+                                if (this.UnitParam[i].ModuleParam[j].UpgradeParam.FTPStatus != m_strTrue)
+                                {
+                                    this.UnitParam[i].ModuleParam[j].UpgradeParam.FTPStatus = m_strCancel;
+                                }
                             }
                         }
                         else if (ORGFTP.Instatnce.FlagError)
@@ -925,13 +929,16 @@ namespace QuaveVex
                                 if (!this.UnitParam[i].ModuleParam[j].UpgradeParam.ResultMsg.Equals("Communication error: file transfer failed"))
                                 {
                                     this.UnitParam[i].ModuleParam[j].UpgradeParam.ResultMsg = "File transmission halted";
-                                    this.UnitParam[i].ModuleParam[j].UpgradeParam.FTPStatus = m_strCancel;
+                                    if (this.UnitParam[i].ModuleParam[j].UpgradeParam.FTPStatus != m_strTrue)
+                                    {
+                                        this.UnitParam[i].ModuleParam[j].UpgradeParam.FTPStatus = m_strCancel;
+                                    }
                                 }
                             }
                         }
 
-                        //転送したモジュール番号から0に向かってDelete処理を実行
-                        for (int j = ModNo; j >= 0; j--)
+                        //最後のモジュール番号から0に向かってDelete処理を実行
+                        for (int j = 3; j >= 0; j--)
                         {
                             if (this.UnitParam[i].ModuleParam[j].ModuleSn == "")
                             {
@@ -1297,6 +1304,7 @@ namespace QuaveVex
                             else {
                                 pingSender.PingCompleted += new PingCompletedEventHandler(pingConnectCompletedCallback);
                             }
+                            pingSender.PingCompleted += delegate { pingSender.Dispose(); };
                             PingOptions options = new PingOptions(64, true);
 
                             //送信バッファなどを生成

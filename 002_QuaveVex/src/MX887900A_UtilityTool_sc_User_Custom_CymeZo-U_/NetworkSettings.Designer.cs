@@ -373,6 +373,7 @@ namespace QuaveVex
             this.txtDnsDomainName.Size = new System.Drawing.Size(445, 19);
             this.txtDnsDomainName.TabIndex = 71;
             this.txtDnsDomainName.Text = "main.example";
+            this.txtDnsDomainName.TextChanged += new System.EventHandler(this.txtDnsDomainName_TextChanged);
             this.txtDnsDomainName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDnsDomainName_KeyUp);
             // 
             // label16
@@ -402,6 +403,7 @@ namespace QuaveVex
             this.txtDnsHostName.Size = new System.Drawing.Size(445, 19);
             this.txtDnsHostName.TabIndex = 70;
             this.txtDnsHostName.Text = "HxxxName";
+            this.txtDnsHostName.TextChanged += new System.EventHandler(this.txtDnsHostName_TextChanged);
             this.txtDnsHostName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDnsHostName_KeyUp);
             // 
             // groupBoxV4

@@ -134,7 +134,7 @@ namespace QuaveVex
         {
             FormSearch_Cancel = 0;
             MainFormEnable(false);
-            pnlScreen.Controls.Clear();
+            ShowScreen(null);
             formStop dlg = new formStop();
             dlg.dispTitle("Searching for instruments");
             dlg.Show();
@@ -356,6 +356,9 @@ namespace QuaveVex
             return ftp;
         }
 
+        /// <summary>
+        /// Shows a screen in place of the one shown (null: none)
+        /// </summary>
         private void ShowScreen(Control screen)
         {
             foreach (Control old in pnlScreen.Controls)
@@ -553,7 +556,7 @@ namespace QuaveVex
         /// </summary>
         public static void CopyNewUnitData()
         {
-            formNetworkSetup.TempParam.CopyTo(UnitParam, 0);
+            formNetworkSetup.CopyParamNetSetToMain(UnitParam);
         }
 
         /// <summary>

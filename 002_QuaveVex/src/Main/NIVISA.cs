@@ -47,7 +47,7 @@ namespace QuaveVex
         public int TimeOut
         {
             get { return (m_Session != null) ? m_Session.Timeout : NIVISA_Timeout; }
-            set { if (m_Session != null) m_Session.Timeout = value; }
+            set { if (m_Session != null) m_Session.Timeout = value; else NIVISA_Timeout = value; }
         }
 
         public int DefalutBufferSize

@@ -279,8 +279,16 @@ namespace QuaveVex
 
                     Form1.WriteTraceLog("FPT", "PutFile", "allCnt=" + fileCnt.ToString());
                     fsread.Close();
-                    ftpreq.Abort();
                     st.Close();
+                    if (this.FlagStop)
+                    {
+                        ftpreq.Abort();
+                    }
+                    else
+                    {
+                        //転送完了の応答を確認（エラー応答は例外）
+                        ftpreq.GetResponse().Close();
+                    }
                     GC.Collect();
 
                 }
@@ -306,7 +314,7 @@ namespace QuaveVex
         ///
         public long GetFile(ComFtpData ComFtpParam)
         {
-            formStop StopDialog = new formStop();
+            formStop StopDialog = m_StopDialog;
 
             WebRequest ftpreq = null;
             WebResponse ftpres = null;
@@ -396,7 +404,7 @@ namespace QuaveVex
                         DiffSec = DiffTime.Hours * UNIT_HOUR + DiffTime.Minutes * UNIT_MIN + DiffTime.Seconds;
 
                         Speed = DepSize / DiffSec;
-                        LeftSec = LeftSize / Speed;
+                        LeftSec = (Speed > 0) ? LeftSize / Speed : 0;
 
                         StopDialog.dispTitle(ComFtpParam.FileName + " File Get Now");
                         LeftHour = (int)(LeftSec / UNIT_HOUR);
@@ -637,7 +645,8 @@ namespace QuaveVex
 
                     ComFtpParam = ifp;
                     Form1.WriteTraceLog("FTP", "DeletePath", "delete file " + ifp.ModPath + flname);
-                    DeleteFile(OldModPath + flname);
+                    if (!DeleteFile(OldModPath + flname))
+                        return false;
                 }
                 return true;
             }

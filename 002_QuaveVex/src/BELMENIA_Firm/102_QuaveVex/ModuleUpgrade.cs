@@ -1257,6 +1257,7 @@ namespace QuaveVex
                     {
                         ping.PingCompleted += new PingCompletedEventHandler(this.pingConnectCompletedCallback);
                     }
+                    ping.PingCompleted += delegate { ping.Dispose(); };
 
                     PingOptions option = new PingOptions(64, true);
 

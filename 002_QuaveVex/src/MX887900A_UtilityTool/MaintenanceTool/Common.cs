@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
@@ -91,15 +92,16 @@ namespace QuaveVex
             }
 
             // 月の表記を探してサイズとファイル名に分割する
+            // （サイズの直後の日付 "<サイズ> Mon DD ..." で、最も前にあるもの）
             for (Month status = Month.Jan; (byte)status <= 12; status++)
             {
-                if (str.Contains(status.ToString()))
+                Match date = Regex.Match(str, "\\d " + status.ToString() + " +\\d");
+                if (date.Success && (strName == string.Empty || date.Index + 2 < idx))
                 {
                     idx_len = status.ToString().Length;
-                    idx = str.IndexOf(status.ToString());
+                    idx = date.Index + 2;
                     strSize = str.Remove(idx, (str.Length - idx));
                     strName = str.Remove(0, idx);
-                    break;
                 }
             }
 

@@ -178,78 +178,67 @@ namespace QuaveVex
                     Status = STATE.RUN;
                     MainForm.MainFormEnable(false);
                     this.Enabled = false;
+                    formStop formsub = null;
 
-                    // 取得語言
-                    if (NIVISA.Instatnce.TRM_Read(ComData))
+                    try
                     {
-                        string lang;
-                        if (NIVISA.Instatnce.ComQuery("SYST:LANG?", out lang))
+                        // 取得語言
+                        if (NIVISA.Instatnce.TRM_Read(ComData))
                         {
-                            // 讀取 Log Size
-                            GetLogSize(lang, out nLogSize);
-                            if (nLogSize != -1)
+                            string lang;
+                            if (NIVISA.Instatnce.ComQuery("SYST:LANG?", out lang))
                             {
-                                if (WriteLogLoad(lang))
+                                // 讀取 Log Size
+                                GetLogSize(lang, out nLogSize);
+                                if (nLogSize != -1)
                                 {
-                                    formStop formsub = new formStop();
-                                    formsub.flagStop = false;
-                                    formsub.TopMost = true;
-                                    formsub.dispTitle("Export Log File");
-                                    formsub.SetStopBtnVisible(false);
-                                    formsub.Show();
-                                    formsub.Refresh();
+                                    if (WriteLogLoad(lang))
+                                    {
+                                        formsub = new formStop();
+                                        formsub.flagStop = false;
+                                        formsub.TopMost = true;
+                                        formsub.dispTitle("Export Log File");
+                                        formsub.SetStopBtnVisible(true);
+                                        formsub.Show();
+                                        formsub.Refresh();
 
 
-                                    dPercen = (nLogSize <= nUnitSize) ? 1 : ((double)nLogSize / (double)nUnitSize);
-                                    nTimerPer = (long)(320 * Math.Pow((double)dPercen, -0.9));
-                                    nMaxValue = nLogSize / (nTimerPer * 1024);
+                                        dPercen = (nLogSize <= nUnitSize) ? 1 : ((double)nLogSize / (double)nUnitSize);
+                                        nTimerPer = (long)(320 * Math.Pow((double)dPercen, -0.9));
+                                        nMaxValue = nLogSize / (nTimerPer * 1024);
                                     
-                                    nValue = 0;
+                                        nValue = 0;
 
-                                    for (nValue = 0; nValue <= 60; nValue++)
-                                    {
-                                        if (formsub.flagStop) { break; }
-                                        formsub.dispProgress("Collect Log Data", nValue, nMaxValue);
-
-                                        Application.DoEvents();
-                                        Thread.Sleep(1000);
-                                        if (nValue == nMaxValue) { break; }
-                                    }
-
-                                    nOldTimeOut= NIVISA.Instatnce.TimeOut;
-                                    NIVISA.Instatnce.TimeOut = 1000;
-
-                                    while (!formsub.flagStop && !NIVISA.Instatnce.Read(out sRead, false))
-                                    {
-                                        formsub.dispProgress("Collect Log Data", nValue, nMaxValue);
-
-                                        Application.DoEvents();
-
-                                        if (nValue != nMaxValue) { nValue++; }
-                                    }
-
-                                    NIVISA.Instatnce.TimeOut = nOldTimeOut;
-
-                                    using (wStream = new StreamWriter(m_saveFileDialog.FileName))
-                                    {
-                                        nOldLen = NIVISA.Instatnce.DefalutBufferSize;
-                                        nReadLen = nOldLen;
-
-                                        if (!formsub.flagStop)
+                                        for (nValue = 0; nValue <= 60; nValue++)
                                         {
-                                            nReadLen = sRead.Length;
-                                            nHaveSize += nReadLen;
-                                            nHaveSize = (nLogSize < nHaveSize) ? nLogSize : nHaveSize;
-                                            formsub.dispProgress(string.Format("Receive {0:#,0} / {1:#,0} bytes", nHaveSize, nLogSize), nHaveSize, nLogSize);
-                                            Application.DoEvents();
+                                            if (formsub.flagStop) { break; }
+                                            formsub.dispProgress("Collect Log Data", nValue, nMaxValue);
 
-                                            sRead = sRead.Replace(sEOL, sReplace);
-                                            wStream.Write(sRead);
+                                            Application.DoEvents();
+                                            Thread.Sleep(1000);
+                                            if (nValue == nMaxValue) { break; }
                                         }
 
-                                        while (!formsub.flagStop && nReadLen == nOldLen)
+                                        nOldTimeOut= NIVISA.Instatnce.TimeOut;
+                                        NIVISA.Instatnce.TimeOut = 1000;
+
+                                        while (!formsub.flagStop && !NIVISA.Instatnce.Read(out sRead, false))
                                         {
-                                            if (NIVISA.Instatnce.Read(out sRead, false))
+                                            formsub.dispProgress("Collect Log Data", nValue, nMaxValue);
+
+                                            Application.DoEvents();
+
+                                            if (nValue != nMaxValue) { nValue++; }
+                                        }
+
+                                        NIVISA.Instatnce.TimeOut = nOldTimeOut;
+
+                                        using (wStream = new StreamWriter(m_saveFileDialog.FileName))
+                                        {
+                                            nOldLen = NIVISA.Instatnce.DefalutBufferSize;
+                                            nReadLen = nOldLen;
+
+                                            if (!formsub.flagStop)
                                             {
                                                 nReadLen = sRead.Length;
                                                 nHaveSize += nReadLen;
@@ -260,15 +249,40 @@ namespace QuaveVex
                                                 sRead = sRead.Replace(sEOL, sReplace);
                                                 wStream.Write(sRead);
                                             }
-                                            else
+
+                                            while (!formsub.flagStop && nReadLen == nOldLen)
                                             {
-                                                formsub.flagStop = true;
+                                                if (NIVISA.Instatnce.Read(out sRead, false))
+                                                {
+                                                    nReadLen = sRead.Length;
+                                                    nHaveSize += nReadLen;
+                                                    nHaveSize = (nLogSize < nHaveSize) ? nLogSize : nHaveSize;
+                                                    formsub.dispProgress(string.Format("Receive {0:#,0} / {1:#,0} bytes", nHaveSize, nLogSize), nHaveSize, nLogSize);
+                                                    Application.DoEvents();
+
+                                                    sRead = sRead.Replace(sEOL, sReplace);
+                                                    wStream.Write(sRead);
+                                                }
+                                                else
+                                                {
+                                                    formsub.flagStop = true;
+                                                }
                                             }
                                         }
+                                        formsub.Close();
                                     }
-                                    formsub.Close();
                                 }
                             }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Form1.WriteTraceLog("LogTool", "ExportModuleLog", " Exception=" + ex.Message);
+                        sMessage = "Information data save error:{0}";
+                        imgMessageBox = MessageBoxIcon.Error;
+                        if (formsub != null)
+                        {
+                            formsub.Close();
                         }
                     }
 
@@ -279,6 +293,12 @@ namespace QuaveVex
                 }
 
                 sFilename = Path.GetFileName(m_saveFileDialog.FileName);
+                // Log 未完整接收並寫入
+                if (wStream == null || nHaveSize != nLogSize)
+                {
+                    sMessage = "Information data save error:{0}";
+                    imgMessageBox = MessageBoxIcon.Error;
+                }
                 MessageBox.Show(String.Format(sMessage, sFilename), "Message", MessageBoxButtons.OK, imgMessageBox);
             }            
         }

@@ -142,7 +142,7 @@ namespace QuaveVex
                 if (ComOpenParam[i].ModuleNo >= 0)
                 {
                     string rcvMsg = "";
-                    bRslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "*IDN?",out rcvMsg);
+                    bRslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[i], "*IDN?",out rcvMsg);
                     if (!bRslt)
                         continue;
                     bRslt = DispSelf(i);
@@ -360,7 +360,8 @@ namespace QuaveVex
             InforRunTimeData[0].ModNo = 0;
 
             bRslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "MFTMCNT?", out stStatus);
-            InforRunTimeData[0].RunningTime = long.Parse((stStatus));
+            bRslt = bRslt && long.TryParse(stStatus, out InforRunTimeData[0].RunningTime);
+            if (!bRslt) return bRslt;
             
             this.ListUcRunTime[0].InforRunTime = this.InforRunTimeData[0];
             this.ListUcRunTime[0].SetRunTime();
@@ -556,6 +557,7 @@ namespace QuaveVex
           
              InforVerData[posNo+1].OsVer = stOsInf;
              bRslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[posNo], "SYSINFO?", out stStatus,"6");
+             if (!bRslt) return bRslt;
            
                 InforVerData[posNo+1].FpgaVer = "";
                 InforVerData[posNo+1].FirmVer = "";

@@ -335,7 +335,8 @@ namespace QuaveVex                           // ver21 add "LF"連接
 
             rslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[modno], "TRM?", out rcv);
 
-            lbl_trm[modno].Text = rcv;
+            if (rslt)
+                lbl_trm[modno].Text = rcv;
 
             cmbModuleNo.Text = "Module " + (modno + 1).ToString();
             cmbTerm.Text = lbl_trm[modno].Text;
