@@ -18,7 +18,7 @@ CMD_PORT, FTP_PORT, RPC_PORT = 5025, 21, 111
 VXI11_CORE = 0x0607AF
 ROOT = '/tmp/qv-instrument'
 HERE = os.path.dirname(os.path.abspath(__file__))
-SCPI_CS = os.path.join(HERE, '..', '..', '002_QuaveVex', 'src', 'Tools', 'CommandSCPI.cs')
+SCPI_CS = os.path.join(HERE, '..', '..', 'QuaveVex', 'src', 'Tools', 'CommandSCPI.cs')
 LOCK = threading.RLock()
 
 
