@@ -383,8 +383,7 @@ namespace QuaveVex
                 FileInfo fileInfo = new FileInfo(this.txtPcDir.Text + "\\" + FileName);
                 if (!fileInfo.Exists)
                 {
-                    string format = "{0} is not found.";
-                    MessageBox.Show(string.Format(format, FileName),"Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(string.Format("{0} is not found.", FileName),"Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     return false;
                 }
@@ -449,8 +448,7 @@ namespace QuaveVex
 
             //実行確認(画面表示あり)
             DialogResult scdRes;
-            string Msg = "Start batch upgrade?";
-            scdRes = MessageBox.Show(Msg, "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            scdRes = MessageBox.Show("Start batch upgrade?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (scdRes == DialogResult.Yes)
             {
@@ -762,7 +760,7 @@ namespace QuaveVex
             //モジュール番号
             int ModNo = -1;
 
-            int m_selectCnt = 0;
+            int selectCnt = 0;
 
             bool IsRet = true;
             string Msg = "";
@@ -807,7 +805,7 @@ namespace QuaveVex
             {
                 if (this.trvAllUnit.Nodes[i].Checked)
                 {
-                    m_selectCnt++;
+                    selectCnt++;
 
                     SetFTPParam(dtStartTime, i);
                     for (int j = 0; j < 4; j++)
@@ -879,7 +877,7 @@ namespace QuaveVex
                     {
                         break;
                     }
-                    this.m_dlgUpgradeSummary.lblFileTransferCnt.Text = string.Format(m_strUnitCntFormat, m_selectCnt, this.m_selectUnitCnt);
+                    this.m_dlgUpgradeSummary.lblFileTransferCnt.Text = string.Format(m_strUnitCntFormat, selectCnt, this.m_selectUnitCnt);
                     SetProgress(true);
                 }
             }
@@ -1013,7 +1011,7 @@ namespace QuaveVex
 
                 if ((!this.m_dlgUpgradeSummary.m_isStop) && ORGFTP.Instatnce.FlagError)
                 {
-                    this.m_dlgUpgradeSummary.lblFileTransferStatus.Text = string.Format(m_strStatusFail, m_selectCnt);
+                    this.m_dlgUpgradeSummary.lblFileTransferStatus.Text = string.Format(m_strStatusFail, selectCnt);
                     this.m_dlgUpgradeSummary.lblFileTransferStatus.ForeColor = Color.Red;
                 }
                 else
@@ -1201,12 +1199,12 @@ namespace QuaveVex
         /// <returns>結果</returns>
         private bool FileDelete(DateTime dtStartTime)
         {
-            int m_selectCnt = 0;
+            int selectCnt = 0;
             for (int i = 0; i < pblUnitCnt; i++)
             {
                 if (this.trvAllUnit.Nodes[i].Checked)
                 {
-                    m_selectCnt++;
+                    selectCnt++;
 
                     SetFTPParam(dtStartTime, i);
                     for (int j = 0; j < 4; ++j)
@@ -1355,7 +1353,7 @@ namespace QuaveVex
         private bool PingWatchDisConnect()
         {
 
-            int m_selectCnt = 0;
+            int selectCnt = 0;
             bool IsRet = false;
             ArrayList newIPList = new ArrayList();
 
@@ -1442,7 +1440,7 @@ namespace QuaveVex
             {
                 if (this.trvAllUnit.Nodes[unitNo].Checked)
                 {
-                    m_selectCnt++;
+                    selectCnt++;
                     bool IsNg = false;
                     for (int ModNo = 0; ModNo < 4; ++ModNo)
                     {
@@ -1472,7 +1470,7 @@ namespace QuaveVex
                     {
                         FailCheck++;
                     }
-                    this.m_dlgUpgradeSummary.lblFWUpgradeCnt.Text = string.Format(m_strUnitCntFormat, m_selectCnt, this.m_selectUnitCnt);
+                    this.m_dlgUpgradeSummary.lblFWUpgradeCnt.Text = string.Format(m_strUnitCntFormat, selectCnt, this.m_selectUnitCnt);
                     SetProgress(true);
 
                 }
@@ -1922,7 +1920,7 @@ namespace QuaveVex
         private bool UpgradeResultDisp()
         {
 
-            int m_selectCnt = 0;
+            int selectCnt = 0;
             bool IsRet = true;
             string SendRet = "";
             NIVISA.ComOpenData comArg = new NIVISA.ComOpenData();
@@ -1936,7 +1934,7 @@ namespace QuaveVex
             {
                 if (this.trvAllUnit.Nodes[unitNo].Checked)
                 {
-                    m_selectCnt++;
+                    selectCnt++;
                     for (int ModNo = 0; ModNo < 4; ++ModNo)
                     {
                         if (this.UnitParam[unitNo].ModuleParam[ModNo].ModuleSn == "")
@@ -2017,7 +2015,7 @@ namespace QuaveVex
                         }
                     }
 
-                    this.m_dlgUpgradeSummary.lblUnitRestartCnt.Text = string.Format(m_strUnitCntFormat, m_selectCnt, this.m_selectUnitCnt);
+                    this.m_dlgUpgradeSummary.lblUnitRestartCnt.Text = string.Format(m_strUnitCntFormat, selectCnt, this.m_selectUnitCnt);
                     SetProgress(true);
                 }
             }

@@ -351,7 +351,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow dr in lstPcDir.SelectedRows)
             {
-                tmpFileName = dr.Cells[0].Value.ToString();
+                tmpFileName = dr.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (!Common.Instatnce.isOneByteChar(tmpFileName))
                 {
                     string str
@@ -365,7 +365,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow dr in lstPcDir.SelectedRows)
             {
-                tmpFileName = dr.Cells[0].Value.ToString();
+                tmpFileName = dr.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 FileInfo fInfo = new FileInfo(txtPcDir.Text + "\\" + tmpFileName);
                 if (!fInfo.Exists)
                 {
@@ -483,8 +483,8 @@ namespace QuaveVex
         {
             string fileName = "";
             string outStr = "";
-            NIVISA.ComOpenData tmpFtpdata;
-            tmpFtpdata = new NIVISA.ComOpenData();
+            NIVISA.ComOpenData tmpVisaData;
+            tmpVisaData = new NIVISA.ComOpenData();
 
             Int32 moduleNoWk = 0;                       // モジュール
             Int32 treeNodeCnt = 0;      // トリービューノード数
@@ -494,7 +494,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow dr in this.lstPcDir.SelectedRows)
             {
-                fileName = dr.Cells[0].Value.ToString();
+                fileName = dr.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
             }
 
             if (fileName == "")
@@ -512,14 +512,14 @@ namespace QuaveVex
                 if (trvModule.Nodes[ii].Checked)
                 {
                     moduleNoWk = GetModuleNo(ii);
-                    tmpFtpdata.ConnectIf = m_ConnectIf;
-                    tmpFtpdata.IpAddress = UpgradeParam[moduleNoWk].IpAddress;
-                    tmpFtpdata.ModuleNo = moduleNoWk;
-                    tmpFtpdata.DnsHostName = "";
-                    tmpFtpdata.DnsDomainName = "";
-                    Int32.TryParse(UpgradeParam[moduleNoWk].IpAddress, out tmpFtpdata.GpibAddress);
+                    tmpVisaData.ConnectIf = m_ConnectIf;
+                    tmpVisaData.IpAddress = UpgradeParam[moduleNoWk].IpAddress;
+                    tmpVisaData.ModuleNo = moduleNoWk;
+                    tmpVisaData.DnsHostName = "";
+                    tmpVisaData.DnsDomainName = "";
+                    Int32.TryParse(UpgradeParam[moduleNoWk].IpAddress, out tmpVisaData.GpibAddress);
 
-                    if (NIVISA.Instatnce.ComAutoQuery(tmpFtpdata, "SYSVER?", out outStr))
+                    if (NIVISA.Instatnce.ComAutoQuery(tmpVisaData, "SYSVER?", out outStr))
                     {
                         if (!CheckModuleVer(outStr))
                         {
@@ -532,8 +532,7 @@ namespace QuaveVex
             if (errString != "")
             {
                 errString
-                    = "In the current version of module, cannot install new Firmware.\r\n"
-                    + "\r\n"
+                    = m_strVersionError
                     + "\n"
                     + errString;
 
@@ -765,7 +764,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow dr in lstPcDir.SelectedRows)
             {
-                UdFileName = dr.Cells[0].Value.ToString();
+                UdFileName = dr.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
             }
 
             //--------------------------------------------
@@ -996,7 +995,7 @@ namespace QuaveVex
         private bool FirmCheckUpdate(DateTime dtStartTime, string UdFileName)
         {
             bool result = true;
-            int PingConnect = -1;
+            int ModNo = -1;
             Int32 treeNodeCnt = 0;
             Int32 moduleNoWk = 0;                       // モジュール
 
@@ -1018,7 +1017,7 @@ namespace QuaveVex
 
             treeNodeCnt = this.trvModule.Nodes.Count;
 
-            PingConnect = -1;
+            ModNo = -1;
 
             for (int ii = 0; ii < treeNodeCnt; ii++)
             {
@@ -1028,9 +1027,9 @@ namespace QuaveVex
                 }
                 moduleNoWk = GetModuleNo(ii);
 
-                if (PingConnect < 0)
+                if (ModNo < 0)
                 {
-                    PingConnect = moduleNoWk;
+                    ModNo = moduleNoWk;
                 }
             }
 
@@ -1114,22 +1113,22 @@ namespace QuaveVex
             if (editCount > 1)
             {
                 if (QuaveVex.Form1.m_updateType == 0)
-                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[PingConnect],
+                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[ModNo],
                                                                     "FIRMUPDATE",
                                                                     "ALL,DIFF");
                 else
-                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[PingConnect],
+                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[ModNo],
                                                                     "FIRMUPDATE",
                                                                     "ALL,FORCE");
             }
             else if (editCount == 1)
             {
                 if (QuaveVex.Form1.m_updateType == 0)
-                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[PingConnect],
+                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[ModNo],
                                                                     "FIRMUPDATE",
                                                                     "SINGLE,DIFF");
                 else
-                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[PingConnect],
+                    result = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[ModNo],
                                                                     "FIRMUPDATE",
                                                                     "SINGLE,FORCE");
             }
@@ -1507,8 +1506,6 @@ namespace QuaveVex
                     Thread.Sleep(100);
                     Application.DoEvents();
                 }
-
-                bool retCallBack = m_pingSendResaltConnect;
 
                 int count = 0;
 
@@ -2031,7 +2028,6 @@ namespace QuaveVex
         //==========================================================
         private void DispSummary()
         {
-            string tmpResultStr1, tmpResultStr2, tmpResultStr3;
             int moduleNoWk = 0;                 // モジュール
             Int32 treeNodeCnt = 0;              // トリービューノード数
             treeNodeCnt = this.trvModule.Nodes.Count;
@@ -2044,11 +2040,8 @@ namespace QuaveVex
                 }
                 moduleNoWk = GetModuleNo(ii);
 
-                tmpResultStr1 = UpgradeParam[moduleNoWk].ResultMsg;
-                tmpResultStr2 = UpgradeParam[moduleNoWk].PackageVer;
-                tmpResultStr3 = UpgradeParam[moduleNoWk].FpgaVer;
                 m_dlgUpgradeSummary.AddResult(UpgradeParam[moduleNoWk].UnitSn, UpgradeParam[moduleNoWk].ModuleSn,
-                                              tmpResultStr1, tmpResultStr2, tmpResultStr3);
+                                              UpgradeParam[moduleNoWk].ResultMsg, UpgradeParam[moduleNoWk].PackageVer, UpgradeParam[moduleNoWk].FpgaVer);
             }
             Application.DoEvents();
             m_dlgUpgradeSummary.DesktopLocation = new Point(400, 50);
@@ -2160,7 +2153,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow dr in lb.SelectedRows)
             {
-                tmpstr = dr.Cells[0].Value.ToString();
+                tmpstr = dr.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
 
                 if (tmpstr.Substring(tmpstr.Length - 1, 1) == "\\")
                 {
@@ -2190,7 +2183,7 @@ namespace QuaveVex
                 return;
             }
 
-            tmpFile = this.lstPcDir.SelectedRows[0].Cells[0].Value.ToString();
+            tmpFile = this.lstPcDir.SelectedRows[0].Cells[(int)Form1.Columns.FILENAME].Value.ToString();
 
             if (tmpFile.Substring(tmpFile.Length - 1) != "\\")
             {
@@ -2263,8 +2256,8 @@ namespace QuaveVex
             long transSize = 0;
             foreach (DataGridViewRow dr in lstPcDir.SelectedRows)
             {
-                fileNameList.Add(dr.Cells[0].Value.ToString());
-                transSize += (long)dr.Cells[1].Value;
+                fileNameList.Add(dr.Cells[(int)Form1.Columns.FILENAME].Value.ToString());
+                transSize += (long)dr.Cells[(int)Form1.Columns.FILESIZE].Value;
             }
 
             List<Common.TransferInfo> transInfo = new List<Common.TransferInfo>();

@@ -101,8 +101,8 @@ namespace QuaveVex
                 }
                 if (r)
                 {
-                    string[] sgpVer = ret.Split(',');
-                    UnitSN = sgpVer[2];
+                    string[] idnFields = ret.Split(',');
+                    UnitSN = idnFields[2];
                 }
             }
 
@@ -117,8 +117,7 @@ namespace QuaveVex
         public void SetUpgradeRow(string UnitSN, string ModuleSN, string UpResult, string PackageVer, string CtrlFPGAVer, Color Save_Color)
         {
             // DataGridViewڈمژw’ès‚ج“ا‚d’اگ‰
-            object[] o7 = { UnitSN, ModuleSN, UpResult, PackageVer, CtrlFPGAVer };
-            this.dataGridView1.Rows.Add(o7);
+            this.dataGridView1.Rows.Add(UnitSN, ModuleSN, UpResult, PackageVer, CtrlFPGAVer);
             dataGridView1.Rows[dataGridView1.RowCount - 1].DefaultCellStyle.BackColor = Save_Color;
 
             // ‘I‘ً‚·‚éگFپinot Grayپj

@@ -199,7 +199,7 @@ namespace QuaveVex.Tests
             using (Form1 main = new Form1())
             {
                 main.SearchUnits();
-                List<string> rows = RunUpgrade<ModuleUpgrade>(main, "btnUpgrade_Click", "notes.inst", "just some text\n", 1);
+                RunUpgrade<ModuleUpgrade>(main, "btnUpgrade_Click", "notes.inst", "just some text\n", 1);
 
                 Assert.Contains("An error occurred during the firmware package check.  " +
                                 "The file may be corrupted or it may not be the correct installer.", boxes.Texts);
