@@ -199,7 +199,7 @@ namespace QuaveVex
             this.Controls.Add(this.groupBox13);
             this.Name = "LogTool";
             this.Size = new System.Drawing.Size(650, 116);
-            this.Load += new System.EventHandler(this.MaintenanceInfo_Load);
+            this.Load += new System.EventHandler(this.LogTool_Load);
             this.groupBox13.ResumeLayout(false);
             this.groupBoxControl4.ResumeLayout(false);
             this.gbLogM4.ResumeLayout(false);

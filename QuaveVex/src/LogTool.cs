@@ -32,7 +32,7 @@ namespace QuaveVex
         }
         public void setUnitSnString(string name) { UnitSnString = name; }
         public Form1 MainForm { get; set; }
-        public QuaveVex.LogTool.STATE Status { get; set; }
+        public STATE Status { get; set; }
 
         /// <summary>
         /// 顯示 Logging
@@ -51,15 +51,15 @@ namespace QuaveVex
 
             List<Button> Log_Export_Button_List = new List<Button>() { btnLogExportM1, btnLogExportM2, btnLogExportM3, btnLogExportM4 };
             List<Button> Log_Clear_Button_List = new List<Button>() { btnLogClearM1, btnLogClearM2, btnLogClearM3, btnLogClearM4 };
-            string strStrings;
+            string rcvMsg;
             bool bOk;
 
             for (int i = 0; i < 4; i++)
             {
                 if (ComOpenParam[i].ModuleNo >= 0)
                 {
-                    strStrings = "";
-                    bOk = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[i], "*IDN?", out strStrings);
+                    rcvMsg = "";
+                    bOk = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[i], "*IDN?", out rcvMsg);
                     if (bOk == true)
                     {
                         Log_Export_Button_List[i].Enabled = true;
@@ -133,20 +133,19 @@ namespace QuaveVex
         // ---------------------------------
         private void ExportModuleLog(int nModuleNo)
         {
-            string strStrings = "";
+            string rcvMsg = "";
             int nIndex = nModuleNo - 1;
             ComOpenData ComData = ComOpenParam[nIndex];
 
             // --- Log 檔 ---
             if (!Common.FindFirstModuleNo(ref ComOpenParam, ref FirstModuleNo)) { return; }
-            if (!NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "MFSERIAL?", out strStrings))
+            if (!NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "MFSERIAL?", out rcvMsg))
             {
-                strStrings = "unknown";
+                rcvMsg = "unknown";
             }
 
-            string sSN = strStrings;
             string sFilename = DateTime.Now.ToString("yyyyMMddHHmmss");
-            sFilename = "UT_" + sSN + "_" + sFilename + ".log";
+            sFilename = "UT_" + rcvMsg + "_" + sFilename + ".log";
 
             string sRead = "";
             int nOldLen = 0;
@@ -204,7 +203,7 @@ namespace QuaveVex
 
 
                                         dPercen = (nLogSize <= nUnitSize) ? 1 : ((double)nLogSize / (double)nUnitSize);
-                                        nTimerPer = (long)(320 * Math.Pow((double)dPercen, -0.9));
+                                        nTimerPer = (long)(320 * Math.Pow(dPercen, -0.9));
                                         nMaxValue = nLogSize / (nTimerPer * 1024);
                                     
                                         nValue = 0;
@@ -320,10 +319,7 @@ namespace QuaveVex
             string strCmd = "LOGREAD?";
             if (lang.Equals("SCPI"))
                 strCmd = CommandSCPI.SCPI[strCmd];
-            bool bRetr = false;
-            bRetr = NIVISA.Instatnce.Write(strCmd);
-
-            return bRetr;
+            return NIVISA.Instatnce.Write(strCmd);
         }
 
         private bool WriteLogClear(string lang)
@@ -331,9 +327,7 @@ namespace QuaveVex
             string strCmd = "LOGCLEAR";
             if (lang.Equals("SCPI"))
                 strCmd = CommandSCPI.SCPI[strCmd];
-            bool bRetr = false;
-            bRetr = NIVISA.Instatnce.Write(strCmd);
-            return bRetr;
+            return NIVISA.Instatnce.Write(strCmd);
         }
         #endregion
         #region --- Clear LOG ---
@@ -387,7 +381,7 @@ namespace QuaveVex
             }
         }
         #endregion
-        private void MaintenanceInfo_Load(object sender, EventArgs e)
+        private void LogTool_Load(object sender, EventArgs e)
         {
         }
     }

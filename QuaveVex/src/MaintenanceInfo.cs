@@ -379,7 +379,7 @@ namespace QuaveVex
 
             bRslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[posNo], "SYSTMCNT?", out stStatus);
             if (!bRslt){stStatus = "-1";  return bRslt;}
-            InforRunTimeData[posNo+1].RunningTime = long.Parse((stStatus));
+            InforRunTimeData[posNo+1].RunningTime = long.Parse(stStatus);
 
             this.ListUcRunTime[posNo+1].InforRunTime = this.InforRunTimeData[posNo+1];
             this.ListUcRunTime[posNo+1].SetRunTime();
@@ -424,10 +424,10 @@ namespace QuaveVex
            
                 string[] strs = stStatus.Split(new char[] { ',' });
                 string[] strs2;
-                int barccnt = int.Parse(strs[0]);
-                if (barccnt > 0)
+                int fpgaCnt = int.Parse(strs[0]);
+                if (fpgaCnt > 0)
                 {
-                    for (int i = 0; i < barccnt; i++)
+                    for (int i = 0; i < fpgaCnt; i++)
                     {
                         strs2 = strs[i+1].Split(new char[] { '/' });
 
@@ -478,10 +478,10 @@ namespace QuaveVex
            
                 string[] strs = stStatus.Split(new char[] { ',' });
                 string[] strs2;
-                int barccnt = int.Parse(strs[0]);
-                if (barccnt > 0)
+                int fpgaCnt = int.Parse(strs[0]);
+                if (fpgaCnt > 0)
                 {
-                    for (int i = 0; i < barccnt; i++)
+                    for (int i = 0; i < fpgaCnt; i++)
                     {
                         strs2 = strs[i+1].Split(new char[] { '/' });
 
@@ -566,10 +566,10 @@ namespace QuaveVex
            
                 string[] strs = stStatus.Split(new char[] { ',' });
                 string[] strs2;
-                int barccnt = int.Parse(strs[0]);
-                if (barccnt > 0)
+                int fpgaCnt = int.Parse(strs[0]);
+                if (fpgaCnt > 0)
                 {
-                    for (int i = 0; i < barccnt; i++)
+                    for (int i = 0; i < fpgaCnt; i++)
                     {
                         strs2 = strs[i+1].Split(new char[] { '/' });
 
@@ -580,7 +580,7 @@ namespace QuaveVex
                         }
 
                     }
-                    for (int i = 0; i < barccnt; i++)
+                    for (int i = 0; i < fpgaCnt; i++)
                     {
                         strs2 = strs[i+1].Split(new char[] { '/' });
 
@@ -591,7 +591,7 @@ namespace QuaveVex
                         }
 
                     }
-                    for (int i = 0; i < barccnt; i++)
+                    for (int i = 0; i < fpgaCnt; i++)
                     {
                         strs2 = strs[i+1].Split(new char[] { '/' });
 
@@ -731,11 +731,11 @@ namespace QuaveVex
             // Module 1 to 4
             if (strV.Contains(","))
             {
-                string[] arrSelfChk = strV.Split(',');
-                lblIpAddrM1.Text = arrSelfChk[0].Trim();
-                lblIpAddrM2.Text = arrSelfChk[1].Trim();
-                lblIpAddrM3.Text = arrSelfChk[2].Trim();
-                lblIpAddrM4.Text = arrSelfChk[3].Trim();
+                string[] arrIpAddr = strV.Split(',');
+                lblIpAddrM1.Text = arrIpAddr[0].Trim();
+                lblIpAddrM2.Text = arrIpAddr[1].Trim();
+                lblIpAddrM3.Text = arrIpAddr[2].Trim();
+                lblIpAddrM4.Text = arrIpAddr[3].Trim();
             }
             bSt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModuleNo], "IPV4_CURRENT_SUBNETMASK?", out strV);
             if (!bSt) return bSt;
@@ -750,15 +750,13 @@ namespace QuaveVex
         private bool DispNetworkIpPropaties_Ipv4(int posNo)
         {
             string stStatus = "";
-            string stVal;
             bool bSt = true;
             List<Label> lblIpAddrCurrent = new List<Label>
            { lblIpAddrCurrentM1, lblIpAddrCurrentM2, lblIpAddrCurrentM3, lblIpAddrCurrentM4 };
             bSt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[posNo], "IPV4_CURRENT_ADDR?", out stStatus);
             if (bSt)
             {
-                stVal = Form1.Current_Cnv(stStatus);
-                lblIpAddrCurrent[posNo].Text = stVal;
+                lblIpAddrCurrent[posNo].Text = Form1.Current_Cnv(stStatus);
             }
 
             return bSt;
@@ -812,23 +810,23 @@ namespace QuaveVex
             if (!bSt) return bSt;
             if (strV.Contains(","))
             {
-                string[] arrSelfChk = strV.Split(',');
-                if (arrSelfChk.Length < 4)
+                string[] arrIpAddr = strV.Split(',');
+                if (arrIpAddr.Length < 4)
                     return false;
 
-                bSt = GetBeforeSlash(arrSelfChk[0], out stCnv);
+                bSt = GetBeforeSlash(arrIpAddr[0], out stCnv);
                 if (!bSt) return bSt;
                 lblIpAddrM1V6.Text = stCnv;
-                bSt = GetBeforeSlash(arrSelfChk[1], out stCnv);
+                bSt = GetBeforeSlash(arrIpAddr[1], out stCnv);
                 if (!bSt) return bSt;
                 lblIpAddrM2V6.Text = stCnv;
-                bSt = GetBeforeSlash(arrSelfChk[2], out stCnv);
+                bSt = GetBeforeSlash(arrIpAddr[2], out stCnv);
                 if (!bSt) return bSt;
                 lblIpAddrM3V6.Text = stCnv;
-                bSt = GetBeforeSlash(arrSelfChk[3], out stCnv);
+                bSt = GetBeforeSlash(arrIpAddr[3], out stCnv);
                 if (!bSt) return bSt;
                 lblIpAddrM4V6.Text = stCnv;
-                bSt = GetAfterSlash(arrSelfChk[3], out stCnv);
+                bSt = GetAfterSlash(arrIpAddr[3], out stCnv);
                 if (!bSt) return bSt;
                 lblPrefixV6.Text = stCnv;
 
@@ -933,7 +931,7 @@ namespace QuaveVex
             // check SW ver the this.InforVerData[FirstModuleNo].PackVer
             int ver = Form1.GetNumVersion(InforVerData[FirstModuleNo + 1].PackVer);
             // SW >= 01.30.10
-            if (ver >= 10300)
+            if (ver >= RefAdjust.VerStep21)
             {
                 bSt = DispNetworkIpPropaties_Gpib_All();
             } // SW < 01.30.10
@@ -986,17 +984,17 @@ namespace QuaveVex
         {
             bool bSt = false;
             string stStatus = "";
-            List<Label> lblGpibState = new List<Label>
+            List<Label> lblDelTrmState = new List<Label>
                 { lblDelTrmM1, lblDelTrmM2, lblDelTrmM3, lblDelTrmM4 };
             if (ComOpenParam[posNo].ModuleNo < 0)
             {
-                lblGpibState[posNo].Text = ""; // not exist
+                lblDelTrmState[posNo].Text = ""; // not exist
             }
             else
             {
                 bSt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[posNo], "TRM?", out stStatus);
                 if (bSt)
-                    lblGpibState[posNo].Text = stStatus;
+                    lblDelTrmState[posNo].Text = stStatus;
             }
 
             return bSt;
@@ -1497,7 +1495,7 @@ namespace QuaveVex
         {
             string timeStr = System.DateTime.Now.ToString("yyyyMMddHHmmss");
 
-            string FileName = string.Format("UT_{0}_{1}.log", UnitSnString, timeStr);
+            string FileName = string.Format(StringResources.LOG_FILE_NAME_FORMAT, UnitSnString, timeStr);
             string LogMessage = "Information data save:{0}";
             MessageBoxIcon saveMsgIcon = MessageBoxIcon.Information;
 
@@ -1676,7 +1674,7 @@ namespace QuaveVex
                 {
                     timeCtrl.GetRunTime(out valRsltRTime);
                     if (i == 0)
-                        utKey = string.Format("CHASSIS_");
+                        utKey = "CHASSIS_";
                     else
                         utKey = string.Format("MODULE{0}_", i);
                     l_f.WriteLine(utKey + "RUN-TIME," + valRsltRTime.RunningTime);
@@ -1706,7 +1704,7 @@ namespace QuaveVex
                     verCtrl.GetResultVer(out valRslt);
                     if (i == 0) // Chassis
                     {
-                        utKey = string.Format("CHASSIS_");
+                        utKey = "CHASSIS_";
                         l_f.WriteLine(utKey + "NAME," + valRslt.ModName);
                         l_f.WriteLine(utKey + "S/N," + valRslt.ModSn);
                         l_f.WriteLine(utKey + "FPGA1-VER," + valRslt.FpgaVer);

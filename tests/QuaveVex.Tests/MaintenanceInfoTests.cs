@@ -11,16 +11,16 @@ namespace QuaveVex.Tests
     [Collection("Instruments")]
     public class MaintenanceInfoTests
     {
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, Hidden).GetValue(owner);
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
         }
 
         static void Click(Button button)
         {
-            typeof(Button).GetMethod("OnClick", Hidden).Invoke(button, new object[] { EventArgs.Empty });
+            typeof(Button).GetMethod("OnClick", Any).Invoke(button, new object[] { EventArgs.Empty });
         }
 
         /// <summary>Searches the addresses and clicks "Maintenance Information" for the first unit</summary>
