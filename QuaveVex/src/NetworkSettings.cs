@@ -2010,7 +2010,6 @@ namespace QuaveVex
         {
             bool CheckParameterErrorV4 = true;
             ErrMsg = "";
-            ErrMsg = "";
 
             if (radioDhcpOff.Checked == true)
             {
@@ -2106,7 +2105,6 @@ namespace QuaveVex
         public bool CheckParameterErrorV6(out string ErrMsg)
         {
             bool CheckParameterErrorV6 = true;
-            ErrMsg = "";
             ErrMsg = "";
 
             if (radioDhcpOffV6.Checked == true)
@@ -2686,7 +2684,7 @@ namespace QuaveVex
             {
                 if (NetAddrData[cnt].Use)
                 {
-                    lblFullName.Text += string.Format("Module{0} Host Name:", cnt + 1) + txtDnsHostName.Text + string.Format("-{0}.", (cnt + 1).ToString()) + txtDnsDomainName.Text + "\r\n";
+                    lblFullName.Text += string.Format("Module{0} Host Name:", cnt + 1) + txtDnsHostName.Text + string.Format("-{0}.", cnt + 1) + txtDnsDomainName.Text + "\r\n";
                 }
             }
         }
@@ -2798,7 +2796,7 @@ namespace QuaveVex
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            if (this.Data_Chang_Flag == 1 || formNetworkSetup.TempParam[formNetworkSetup.NodeNo].Net_OUT != 0)
+            if (this.Data_Chang_Flag == 1 || formNetworkSetup.TempParam[formNetworkSetup.NodeNo].Net_OUT != Form1.NetOut_Send_No)
             {
                 //もとに戻しますか
                 DialogResult ret = System.Windows.Forms.MessageBox.Show("Are you sure you want to reset the data set?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -2807,7 +2805,7 @@ namespace QuaveVex
                     //もとに戻します。
                     DispAllParameter();
                     ((formNetworkSetup)System.Windows.Forms.Application.OpenForms["formNetworkSetup"]).SaveAllParameter();
-                    formNetworkSetup.TempParam[formNetworkSetup.NodeNo].Net_OUT = 0;
+                    formNetworkSetup.TempParam[formNetworkSetup.NodeNo].Net_OUT = Form1.NetOut_Send_No;
                     this.Data_Chang_Flag = 0;
                     Tree_Color();
                 }

@@ -78,7 +78,7 @@ namespace QuaveVex
             trvAllUnit.Nodes.Clear();
             for (int i = 0; i < TempHeader.UnitCnt; i++)
             {
-                trvAllUnit.Nodes.Add("MT8870A (S/N: " + TempParam[i].UnitSn.ToString() + ", Ver " + TempParam[i].FpgaVer.ToString() + ")");
+                trvAllUnit.Nodes.Add("MT8870A (S/N: " + TempParam[i].UnitSn + ", Ver " + TempParam[i].FpgaVer + ")");
             }
 
             //// Form display position setting
@@ -692,7 +692,7 @@ namespace QuaveVex
                         }
 
                         // Setup the IP Address
-                        if (TempParam[count_unit].DhcpUseFlag == 1)
+                        if (TempParam[count_unit].DhcpUseFlag == (int)enDhcp.Dhcp_Enable)
                         {
                             szCmd = "DHCP";
                         }
@@ -716,7 +716,7 @@ namespace QuaveVex
                                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             goto ExitProc;
                         }
-                        if (TempParam[count_unit].DhcpUseFlag == 0)
+                        if (TempParam[count_unit].DhcpUseFlag == (int)enDhcp.Dhcp_Disable)
                         {
                             // Subnet mask setup
                             szCmd = TempParam[count_unit].SubNetMask;
@@ -760,7 +760,7 @@ namespace QuaveVex
                         }
 
                         // Setup the DNS address
-                        if (TempParam[count_unit].DnsUseFlag == 1)
+                        if (TempParam[count_unit].DnsUseFlag == (int)enDnsUse.Effective)
                         {
                             szCmd = "ON";
                         }
@@ -784,7 +784,7 @@ namespace QuaveVex
                                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             goto ExitProc;
                         }
-                        if (TempParam[count_unit].DnsUseFlag == 0)
+                        if (TempParam[count_unit].DnsUseFlag == (int)enDnsUse.Invalid)
                         {
                             // DNS Primary Address setup
                             szCmd = TempParam[count_unit].DnsAddress1;
@@ -824,7 +824,7 @@ namespace QuaveVex
                             }
                         }
 
-                        if (TempParam[count_unit].DhcpUseFlag == 0)
+                        if (TempParam[count_unit].DhcpUseFlag == (int)enDhcp.Dhcp_Disable)
                         {
                             // all modules IPaddress setup
                             szRes = "";
@@ -876,11 +876,11 @@ namespace QuaveVex
                         // Setup the IP Address
                         switch (TempParam[count_unit].DhcpUseFlagV6)
                         {
-                            case 1:
+                            case (int)enDhcpV6.Dhcp6_StateLess:
                                 szCmd = "RA_EUI64";     break;
-                            case 2:
+                            case (int)enDhcpV6.Dhcp6_StateFul:
                                 szCmd = "RA_RANDOM";    break;
-                            case 3:
+                            case (int)enDhcpV6.Dhcp6_PDonly:
                                 szCmd = "DHCPV6";       break;
                             default:
                                 szCmd = "STATIC";       break;
@@ -902,7 +902,7 @@ namespace QuaveVex
                             goto ExitProc;
                         }
 
-                        if (TempParam[count_unit].DhcpUseFlagV6 == 0)
+                        if (TempParam[count_unit].DhcpUseFlagV6 == (int)enDhcpV6.Dhcp6_Disable)
                         {
                             // Default Router setup
                             szCmd = TempParam[count_unit].DefaultRouterV6;
@@ -926,7 +926,7 @@ namespace QuaveVex
 
 
                         // Setup the DNS address
-                        if (TempParam[count_unit].DnsUseFlagV6 == 1)
+                        if (TempParam[count_unit].DnsUseFlagV6 == (int)enDnsUse.Effective)
                         {
                             szCmd = "ON";
                         }
@@ -951,7 +951,7 @@ namespace QuaveVex
                             goto ExitProc;
                         }
 
-                        if (TempParam[count_unit].DnsUseFlagV6 == 0)
+                        if (TempParam[count_unit].DnsUseFlagV6 == (int)enDnsUse.Invalid)
                         {
                             // DNS Primary Address setup
                             szCmd = TempParam[count_unit].DnsAddress1V6;
@@ -991,7 +991,7 @@ namespace QuaveVex
                             }
                         }
 
-                        if (TempParam[count_unit].DhcpUseFlagV6 == 0)
+                        if (TempParam[count_unit].DhcpUseFlagV6 == (int)enDhcpV6.Dhcp6_Disable)
                         {
                             // all modules IPaddress setup
                             szRes = "";
@@ -1161,13 +1161,13 @@ namespace QuaveVex
                         continue;
 
                     case Form1.NetOut_FlagData_Chg:
-                        trvAllUnit.Nodes.Add("MT8870A (S/N: " + TempParam[i].UnitSn.ToString() + ", Ver " + TempParam[i].FpgaVer.ToString() + ")");
+                        trvAllUnit.Nodes.Add("MT8870A (S/N: " + TempParam[i].UnitSn + ", Ver " + TempParam[i].FpgaVer + ")");
                         trvAllUnit.Nodes[i_index].ForeColor = Color.Red;
                         i_index = i_index + 1;
                         break;
 
                     case Form1.NetOut_Send_Skip:
-                        trvAllUnit.Nodes.Add("MT8870A (S/N: " + TempParam[i].UnitSn.ToString() + ", Ver " + TempParam[i].FpgaVer.ToString() + ")");
+                        trvAllUnit.Nodes.Add("MT8870A (S/N: " + TempParam[i].UnitSn + ", Ver " + TempParam[i].FpgaVer + ")");
                         trvAllUnit.Nodes[i_index].ForeColor = Color.Gray;
                         i_index = i_index + 1;
                         break;
@@ -1185,10 +1185,10 @@ namespace QuaveVex
         /// <summary>
         /// NET_ERROR CONFIGURATION
         /// </summary>
-        /// <param name="Error_Count"></param>
+        /// <param name="UnitNo"></param>
         /// <param name="FstMod"></param>
         /// <returns></returns>
-        private bool NET_Error_Cont(int Error_Count, int FstMod)
+        private bool NET_Error_Cont(int UnitNo, int FstMod)
         {
             DialogResult result;
 
@@ -1196,7 +1196,7 @@ namespace QuaveVex
                                                    "Unit S/N:{0}\r\n" +
                                                    "Module S/N:{1}\r\n" +
                                                    "Do you want to proceed with the output?",
-                                                    TempParam[Error_Count].UnitSn, TempParam[Error_Count].ModuleParam[FstMod].ModuleSn),
+                                                    TempParam[UnitNo].UnitSn, TempParam[UnitNo].ModuleParam[FstMod].ModuleSn),
                                     "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.No)
             {

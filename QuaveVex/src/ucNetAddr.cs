@@ -190,9 +190,7 @@ namespace QuaveVex
         //------------------------------------------------------------------
         public string GetIpAddr()
         {
-            string result;
-            result = txtModuleIp.Text;
-            return result;
+            return txtModuleIp.Text;
         }
         // ipadress enable
         public void SetIpEnable(bool sts)

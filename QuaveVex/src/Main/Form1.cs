@@ -216,15 +216,15 @@ namespace QuaveVex
                 string[] fpga = q["MFINFO?"].Split('/');
                 unit.FpgaVer = (fpga.Length > 1) ? fpga[1] : "";
                 unit.IPVER = q["IPVER?"];
-                unit.DhcpUseFlag = (q["IPV4_TYPE?"] == "DHCP") ? 1 : 0;
+                unit.DhcpUseFlag = (q["IPV4_TYPE?"] == "DHCP") ? (int)enDhcp.Dhcp_Enable : (int)enDhcp.Dhcp_Disable;
                 unit.SubNetMask = q["IPV4_STATIC_SUBNETMASK?"];
                 unit.DefaultGateway = q["IPV4_STATIC_DEFAULTGATEWAY?"];
-                unit.DnsUseFlag = (q["IPV4_DNS_AUTO_SW?"] == "ON") ? 1 : 0;
+                unit.DnsUseFlag = (q["IPV4_DNS_AUTO_SW?"] == "ON") ? (int)enDnsUse.Effective : (int)enDnsUse.Invalid;
                 unit.DnsAddress1 = q["IPV4_DNS_PRIMARY?"];
                 unit.DnsAddress2 = q["IPV4_DNS_SECONDARY?"];
                 unit.DhcpUseFlagV6 = Array.IndexOf(new string[] { "STATIC", "RA_EUI64", "RA_RANDOM", "DHCPV6" }, q["IPV6_TYPE?"]);
                 unit.DefaultRouterV6 = q["IPV6_STATIC_DEFAULTROUTER?"];
-                unit.DnsUseFlagV6 = (q["IPV6_DNS_AUTO_SW?"] == "ON") ? 1 : 0;
+                unit.DnsUseFlagV6 = (q["IPV6_DNS_AUTO_SW?"] == "ON") ? (int)enDnsUse.Effective : (int)enDnsUse.Invalid;
                 unit.DnsAddress1V6 = q["IPV6_DNS_PRIMARY?"];
                 unit.DnsAddress2V6 = q["IPV6_DNS_SECONDARY?"];
                 unit.DnsHostName = q["HOSTNAME?"].Substring(0, q["HOSTNAME?"].Length - 2);     // "<host name>-<slot>"
