@@ -178,7 +178,7 @@ namespace QuaveVex
             string warning;
             foreach (DataGridViewRow row in lstPcDir.SelectedRows)
             {
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (Common.Instatnce.isOneByteChar(filePath) == false)
                 {
                     warning = "Processing is skipped." + 
@@ -193,7 +193,7 @@ namespace QuaveVex
             #region 選択ファイル取得
             foreach (DataGridViewRow row in lstPcDir.SelectedRows)
             {
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 retFnc = GetUnitNo(filePath, out unitIndex, out moduleIndex);
                 if( retFnc == false ){
                     MessageBox.Show(string.Format("License Error: Others' License file. ({0})", filePath),
@@ -207,7 +207,7 @@ namespace QuaveVex
             #region ライセンス書き込み最大モジュール数チェック
             foreach (DataGridViewRow row in lstPcDir.SelectedRows)
             {
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 retFnc = GetUnitNo(filePath, out unitIndex, out moduleIndex);
 
                 if (UnitParam[unitIndex].UnitEnable == 2)
@@ -251,7 +251,7 @@ namespace QuaveVex
             {
                 unitIndex = -1;
                 moduleIndex = -1;
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 retFnc = GetUnitNo(filePath, out unitIndex, out moduleIndex);
 
                 if (retFnc == true)
@@ -311,7 +311,7 @@ namespace QuaveVex
 
                 unitIndex = -1;
                 moduleIndex = -1;
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 retFnc = GetUnitNo(filePath, out unitIndex, out moduleIndex);
 
                 #region インデックスエラー
@@ -576,7 +576,7 @@ namespace QuaveVex
             string filePath = "";
             foreach (DataGridViewRow row in lb.SelectedRows)
             {
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (filePath.Substring(filePath.Length - 1, 1) == "\\")
                 {
                     retFnc = false;
@@ -735,7 +735,7 @@ namespace QuaveVex
                 return;
             }
 
-            fn = lstPcDir.SelectedRows[0].Cells[0].Value.ToString();
+            fn = lstPcDir.SelectedRows[0].Cells[(int)Form1.Columns.FILENAME].Value.ToString();
             // ファイルの場合は終り
             if (fn.Substring(fn.Length - 1) != "\\")
             {
@@ -825,7 +825,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow row in lstPcDir.SelectedRows)
             {
-                filePath = row.Cells[0].Value.ToString();
+                filePath = row.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 unitIndex = -1;
                 moduleIndex = -1;
                 GetUnitNo(filePath, out unitIndex, out moduleIndex);
@@ -855,7 +855,7 @@ namespace QuaveVex
                 transferInfo = new Common.TransferInfo();
                 transferInfo.check = check;
                 transferInfo.moduleFreeSpace = moduleFreeSpace;
-                transferInfo.transferSize = (long)row.Cells[1].Value;
+                transferInfo.transferSize = (long)row.Cells[(int)Form1.Columns.FILESIZE].Value;
                 transferInfo.fileNameList = new List<string>();
                 transferInfo.fileNameList.Add(filePath);
                 transferInfo.ftpData = new ORGFTP.ComFtpData();

@@ -93,12 +93,12 @@ namespace QuaveVex
 
             // 月の表記を探してサイズとファイル名に分割する
             // （サイズの直後の日付 "<サイズ> Mon DD ..." で、最も前にあるもの）
-            for (Month status = Month.Jan; (byte)status <= 12; status++)
+            for (Month month = Month.Jan; month <= Month.Dec; month++)
             {
-                Match date = Regex.Match(str, "\\d " + status.ToString() + " +\\d");
+                Match date = Regex.Match(str, "\\d " + month.ToString() + " +\\d");
                 if (date.Success && (strName == string.Empty || date.Index + 2 < idx))
                 {
-                    idx_len = status.ToString().Length;
+                    idx_len = month.ToString().Length;
                     idx = date.Index + 2;
                     strSize = str.Remove(idx, (str.Length - idx));
                     strName = str.Remove(0, idx);
@@ -235,16 +235,16 @@ namespace QuaveVex
                             {
                                 ListDir.Rows.Add();
                                 int row = ListDir.Rows.Count - 1;
-                                ListDir.Rows[row].Cells[0].Value = file.Name;
-                                ListDir.Rows[row].Cells[1].Value = file.Length;
+                                ListDir.Rows[row].Cells[(int)Form1.Columns.FILENAME].Value = file.Name;
+                                ListDir.Rows[row].Cells[(int)Form1.Columns.FILESIZE].Value = file.Length;
                             }
                         }
                         else
                         {
                             ListDir.Rows.Add();
                             int row = ListDir.Rows.Count - 1;
-                            ListDir.Rows[row].Cells[0].Value = file.Name;
-                            ListDir.Rows[row].Cells[1].Value = file.Length;
+                            ListDir.Rows[row].Cells[(int)Form1.Columns.FILENAME].Value = file.Name;
+                            ListDir.Rows[row].Cells[(int)Form1.Columns.FILESIZE].Value = file.Length;
                         }
                     }
                 }
@@ -302,16 +302,16 @@ namespace QuaveVex
         public bool JudgeTransmissionFreeSpace(List<TransferInfo> infoList, FilePutOverWriteType overWriteType, FreeSpaceErrorDispType dispType)
         {
             bool bRet = true;
-            long freeSpaceShortage = 0;         // 必要なサイズ
-            long transferSize = 0;              // 削除できるファイルサイズ
+            long needSize = 0;                  // 必要なサイズ
+            long overwriteSize = 0;             // 削除できるファイルサイズ
             strageError.FreeSpaceErrorInfo freeErrInfo;
             List<strageError.FreeSpaceErrorInfo> freeErrInfoList = new List<strageError.FreeSpaceErrorInfo>();
 
             foreach (TransferInfo info in infoList)
             {
                 TransferInfo localInfo = info;
-                freeSpaceShortage = 0;
-                transferSize = 0;
+                needSize = 0;
+                overwriteSize = 0;
                 freeErrInfo.unitSn = "";
                 freeErrInfo.moduleSn = "";
                 freeErrInfo.transferSize = 0;
@@ -328,7 +328,7 @@ namespace QuaveVex
                 {   // 全部上書きの場合
                     foreach (ModuleFileInfo mInfo in modFileInfo)
                     {   
-                        transferSize += mInfo.fileSize;
+                        overwriteSize += mInfo.fileSize;
                     }
                 }
                 else if(overWriteType == FilePutOverWriteType.OVERWRITE_SAME_NAME)
@@ -339,21 +339,21 @@ namespace QuaveVex
                         {
                             if(pcFile == mInfo.fileName)
                             {
-                                transferSize += mInfo.fileSize;
+                                overwriteSize += mInfo.fileSize;
                             }
                         }
                     }                        
                 }
 
-                freeSpaceShortage = localInfo.transferSize - transferSize;
+                needSize = localInfo.transferSize - overwriteSize;
 
                 // 容量の差を計算
-                if (freeSpaceShortage > localInfo.moduleFreeSpace)
+                if (needSize > localInfo.moduleFreeSpace)
                 {
                     freeErrInfo.unitSn = localInfo.ftpData.UnitSerialNo;
                     freeErrInfo.moduleSn = localInfo.ftpData.ModuleSerialNo;
                     freeErrInfo.transferSize = localInfo.transferSize;
-                    freeErrInfo.shortageSize = freeSpaceShortage - localInfo.moduleFreeSpace;
+                    freeErrInfo.shortageSize = needSize - localInfo.moduleFreeSpace;
 
                     freeErrInfoList.Add(freeErrInfo);
                 }

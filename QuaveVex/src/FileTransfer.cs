@@ -167,11 +167,11 @@ namespace QuaveVex
                         lstModDir.Rows.Add();
                         int ListPosition = lstModDir.Rows.Count - 1;
 
-                        lstModDir.Rows[ListPosition].Cells[0].Value = fileName;
+                        lstModDir.Rows[ListPosition].Cells[(int)Form1.Columns.FILENAME].Value = fileName;
 
                         long checkFileSize = 0;
                         Int64.TryParse(fileSize, out checkFileSize);
-                        lstModDir.Rows[ListPosition].Cells[1].Value = checkFileSize;
+                        lstModDir.Rows[ListPosition].Cells[(int)Form1.Columns.FILESIZE].Value = checkFileSize;
                     }
                 }
             }
@@ -233,7 +233,7 @@ namespace QuaveVex
             foreach (DataGridViewRow sel in lstModDir.SelectedRows)
             {
                 num += 1;
-                getList = sel.Cells[0].Value.ToString();
+                getList = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
             }
 
             // 選択して無い場合
@@ -435,9 +435,9 @@ namespace QuaveVex
             long num = 0;
             foreach (DataGridViewRow sel in lstPcDir.SelectedRows)
             {
-                if (sel.Cells[1].Value != null)
+                if (sel.Cells[(int)Form1.Columns.FILESIZE].Value != null)
                 { 
-                    num += (long)sel.Cells[1].Value;
+                    num += (long)sel.Cells[(int)Form1.Columns.FILESIZE].Value;
                 }
             }
             txtSelectSize_Pc.Text = string.Format("{0:#,0}", num);
@@ -471,9 +471,9 @@ namespace QuaveVex
             long num = 0;
             foreach (DataGridViewRow sel in lstModDir.SelectedRows)
             {
-                if (sel.Cells[1].Value != null)
+                if (sel.Cells[(int)Form1.Columns.FILESIZE].Value != null)
                 { 
-                    num += (long)sel.Cells[1].Value;
+                    num += (long)sel.Cells[(int)Form1.Columns.FILESIZE].Value;
                 }
             }
             txtSelectSize_Md.Text = string.Format("{0:#,0}", num);
@@ -511,7 +511,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lstPcDir.SelectedRows)
             {
-                wkFileName = sel.Cells[0].Value.ToString();
+                wkFileName = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (Common.Instatnce.isOneByteChar(wkFileName) == false)
                 {
                     string msg = "Processing is skipped." + 
@@ -547,7 +547,7 @@ namespace QuaveVex
             long bytesize = 0;
             foreach (DataGridViewRow sel in lstPcDir.SelectedRows)
             {
-                wkFileName = sel.Cells[0].Value.ToString();
+                wkFileName = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 FileInfo fileinfo = new FileInfo(txtPcDir.Text + "\\" + wkFileName);
                 if (!fileinfo.Exists)
                 {
@@ -575,12 +575,12 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lstPcDir.SelectedRows)
             {
-                wkFileName = sel.Cells[0].Value.ToString();
-                long fileSize = (long)sel.Cells[1].Value;
+                wkFileName = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
+                long fileSize = (long)sel.Cells[(int)Form1.Columns.FILESIZE].Value;
 
                 foreach (DataGridViewRow selList in lstModDir.Rows)
                 {
-                    string moduleFileName = selList.Cells[0].Value.ToString();
+                    string moduleFileName = selList.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                     if (wkFileName == moduleFileName)
                     {
                         dgres = MessageBox.Show(string.Format("{0} overwrite?", wkFileName), "Message",
@@ -774,12 +774,12 @@ namespace QuaveVex
 
                 foreach (DataGridViewRow sel in lstModDir.SelectedRows)
                 {
-                    wkFileName = sel.Cells[0].Value.ToString();
-                    long fileSize = (long)sel.Cells[1].Value;
+                    wkFileName = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
+                    long fileSize = (long)sel.Cells[(int)Form1.Columns.FILESIZE].Value;
 
                     foreach (DataGridViewRow selList in lstPcDir.Rows)
                     {
-                        if (wkFileName == selList.Cells[0].Value.ToString())
+                        if (wkFileName == selList.Cells[(int)Form1.Columns.FILENAME].Value.ToString())
                         {
                             dgres = MessageBox.Show(string.Format("{0} overwrite?", wkFileName), "Message",
                                     MessageBoxButtons.YesNo,
@@ -871,10 +871,10 @@ namespace QuaveVex
 
                 SetPcFreeSpace();
             }
-            catch (Exception dodo)
+            catch (Exception ex)
             {
                 Form1.WriteTraceLog("FileTransfer", "btnGetFile_Click",
-                                 " Exception=" + dodo.Message);
+                                 " Exception=" + ex.Message);
             }
             finally
             {
@@ -912,7 +912,7 @@ namespace QuaveVex
             DataGridViewSelectedRowCollection dgselectlist = lstModDir.SelectedRows;
             foreach (DataGridViewRow sel in dgselectlist)
             {
-                moduleModPath = sel.Cells[0].Value.ToString();
+                moduleModPath = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (moduleModPath == "../")
                 {
                     MessageBox.Show("Folder cannot be deleted.", "Message",
@@ -977,7 +977,7 @@ namespace QuaveVex
                 return;
             }
 
-            moduleModPath = lstModDir.SelectedRows[0].Cells[0].Value.ToString();
+            moduleModPath = lstModDir.SelectedRows[0].Cells[(int)Form1.Columns.FILENAME].Value.ToString();
 
             if (moduleModPath.Substring(moduleModPath.Length - 1) != "/")
             {
@@ -1036,7 +1036,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lstModDir.Rows)
             {
-                listDir = sel.Cells[0].Value.ToString();
+                listDir = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (listDir.Substring(listDir.Length - 1, 1) == "/")
                 {
                     listDir = listDir.Substring(0, listDir.Length - 1);
@@ -1093,7 +1093,7 @@ namespace QuaveVex
                     {
                         foreach (DataGridViewRow selList in lstModDir.SelectedRows)
                         {
-                            moduleFileName = selList.Cells[0].Value.ToString();
+                            moduleFileName = selList.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
 
                             if (moduleFileName == fileName)
                             {
@@ -1138,7 +1138,7 @@ namespace QuaveVex
                     lineCounter++;
                     if (lineCounter >= 5)
                     {
-                        saveFileSize = long.Parse(iarray[lineloop].ToString());
+                        saveFileSize = long.Parse(iarray[lineloop]);
                         break;
                     }
                 }
@@ -1164,7 +1164,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lstModDir.SelectedRows)
             {
-                listDir = sel.Cells[0].Value.ToString();
+                listDir = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (listDir.Substring(listDir.Length - 1, 1) == "/")
                 {
                     faultflg = false;
@@ -1192,7 +1192,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lb.SelectedRows)
             {
-                listDir = sel.Cells[0].Value.ToString();
+                listDir = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (listDir.Substring(listDir.Length - 1, 1) == "\\")
                 {
                     faultflg = false;
@@ -1220,7 +1220,7 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lb.SelectedRows)
             {
-                listDir = sel.Cells[0].Value.ToString();
+                listDir = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
                 if (listDir.Substring(listDir.Length - 1, 1) == "/")
                 {
                     faultflg = false;
@@ -1256,7 +1256,7 @@ namespace QuaveVex
                 return;
             }
 
-            selectText = lstPcDir.SelectedRows[0].Cells[0].Value.ToString();
+            selectText = lstPcDir.SelectedRows[0].Cells[(int)Form1.Columns.FILENAME].Value.ToString();
 
             if (selectText.Substring(selectText.Length - 1) != "\\")
             {
@@ -1509,8 +1509,8 @@ namespace QuaveVex
             transferInfo.fileNameList = new List<string>();
             foreach (DataGridViewRow sel in lstPcDir.SelectedRows)
             {
-                transferInfo.fileNameList.Add(sel.Cells[0].Value.ToString());
-                transferInfo.transferSize += (long)sel.Cells[1].Value;
+                transferInfo.fileNameList.Add(sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString());
+                transferInfo.transferSize += (long)sel.Cells[(int)Form1.Columns.FILESIZE].Value;
             }
 
             transferInfo.ftpData = ftpParam;
@@ -1558,14 +1558,14 @@ namespace QuaveVex
 
             foreach (DataGridViewRow sel in lstModDir.SelectedRows)
             {
-                string listDir = sel.Cells[0].Value.ToString();
-                transferSize += (long)sel.Cells[1].Value;
+                string listDir = sel.Cells[(int)Form1.Columns.FILENAME].Value.ToString();
+                transferSize += (long)sel.Cells[(int)Form1.Columns.FILESIZE].Value;
 
                 foreach (DataGridViewRow selDir in lstPcDir.Rows)
                 {
-                    if (listDir == selDir.Cells[0].Value.ToString())
+                    if (listDir == selDir.Cells[(int)Form1.Columns.FILENAME].Value.ToString())
                     {
-                        pcFree += (long)selDir.Cells[1].Value;
+                        pcFree += (long)selDir.Cells[(int)Form1.Columns.FILESIZE].Value;
                     }
                 }
             }

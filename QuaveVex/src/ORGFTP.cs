@@ -190,7 +190,6 @@ namespace QuaveVex
                     byte[] putData = new byte[65536];
                     int fileCntIn = 0;
 
-                    DateTime StrTime = DateTime.Now;
                     TimeSpan DiffTime;
                     double DiffSec = 0;
                     double DepSize = 0;
@@ -358,7 +357,6 @@ namespace QuaveVex
                     byte[] putData = new byte[65536];
                     int fileCntIn = 0;
 
-                    DateTime StrTime = DateTime.Now;
                     TimeSpan DiffTime;
                     double DiffSec = 0;
                     double DepSize = 0;
@@ -899,13 +897,12 @@ namespace QuaveVex
             Stopwatch sw = new Stopwatch();
             sw.Start();
 
-            DateTime dt = DateTime.Now;
-            Console.WriteLine(dt.ToString("HH:mm:ss.fff") + "GetResponseWithDoEvents Start ");
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + "GetResponseWithDoEvents Start ");
 
             RequestState ftpout = new RequestState();
             ftpout.req = req;
             // BeginGetResponse();
-            FtpWebResponse ftpres = (FtpWebResponse)requestWithDoEvents<WebResponse>(
+            requestWithDoEvents<WebResponse>(
                         ftpout.req.BeginGetResponse,
                          this.ResponseCallback<WebResponse>, ftpout, ref stopFlg);
 
@@ -926,8 +923,7 @@ namespace QuaveVex
             Stopwatch sw = new Stopwatch();
             sw.Start();
 
-            DateTime dt = DateTime.Now;
-            Console.WriteLine(dt.ToString("HH:mm:ss.fff") + "GetRequestStreamWithDoEvents Start ");
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + "GetRequestStreamWithDoEvents Start ");
 
             RequestState ftpout = new RequestState();
             ftpout.req = req;
@@ -946,17 +942,16 @@ namespace QuaveVex
                                         AsyncCallback acb, object state, ref bool stopflg)
         {
             IAsyncResult ar = null;
-            bool stopFlg = false;
+            bool aborted = false;
 
             Stopwatch sw = new Stopwatch();
             sw.Start();
-            DateTime dt = DateTime.Now;
-            Console.WriteLine(dt.ToString("HH:mm:ss.fff") + "requestWithDoEvents Start ");
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + "requestWithDoEvents Start ");
 
             RequestState ftpout = (RequestState)state;
 
             ar = func(
-                  new AsyncCallback(acb),
+                  acb,
                   state);
 
 
@@ -970,10 +965,10 @@ namespace QuaveVex
 
             while (!ftpout.ev.WaitOne(10))
             {
-                if (stopflg && !stopFlg)
+                if (stopflg && !aborted)
                 {
                     this.TimeoutHandler<T>(ftpout, true);
-                    stopFlg = true;
+                    aborted = true;
                 }
                 Application.DoEvents();
             }
@@ -1002,8 +997,7 @@ namespace QuaveVex
 
         private void ResponseCallback<T>(IAsyncResult ar)
         {
-            DateTime dt = DateTime.Now;
-            Console.WriteLine(dt.ToString("HH:mm:ss.fff") + " ResponseCallback start");
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " ResponseCallback start");
 
             RequestState ftpout = (RequestState)ar.AsyncState;
 
@@ -1025,8 +1019,7 @@ namespace QuaveVex
 
         private void RequestStreamCallback<T>(IAsyncResult ar)
         {
-            DateTime dt = DateTime.Now;
-            Console.WriteLine(dt.ToString("HH:mm:ss.fff") + " RequestStreamCallback start");
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " RequestStreamCallback start");
 
             RequestState ftpout = (RequestState)ar.AsyncState;
 

@@ -69,7 +69,7 @@ namespace QuaveVex
 			Close();
 		}
 
-		private void testStrageError_Load(System.Object sender, System.EventArgs e)
+		private void strageError_Load(System.Object sender, System.EventArgs e)
 		{
 			pctErrIcon.Image = SystemIcons.Error.ToBitmap();
 		}
@@ -249,7 +249,7 @@ namespace QuaveVex
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "Insufficient free space";
-			Load += new EventHandler(testStrageError_Load);
+			Load += new EventHandler(strageError_Load);
 			((ISupportInitialize)(lstErrInfo)).EndInit();
 			((ISupportInitialize)(pctErrIcon)).EndInit();
 			ResumeLayout(false);
