@@ -146,7 +146,7 @@ namespace QuaveVex
             else      { prgProcessing.Maximum = MpsInfoList.Count; }
             prgProcessing.Value = 0;
 
-            lblMpsCounter.Text = $"{"1"} / {MpsInfoList.Count}";
+            lblMpsCounter.Text = $"1 / {MpsInfoList.Count}";
             lblCurrentMps.Text = $"S/N: {MpsInfoList[0].SerialNumber}, SwitchBank: {MpsInfoList[0].SwitchBank}";
         }
 

@@ -570,9 +570,7 @@ namespace QuaveVex
         {
             bool rt = true;
 
-            string dt = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-
-            lblReportTime.Text = dt;
+            lblReportTime.Text = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 
             //MPS問い合わせ
             stMpsInfo mpsinfo;
@@ -813,22 +811,22 @@ namespace QuaveVex
                     }
                     else
                     {
-                        long sec = long.Parse(QueryCommandList["MPS_TMCNTMINUTE?"]);
+                        long minutes = long.Parse(QueryCommandList["MPS_TMCNTMINUTE?"]);
                         long dd = 0;
                         long hh = 0;
                         long mm = 0;
 
-                        dd = sec / MIN_TO_DAY;
+                        dd = minutes / MIN_TO_DAY;
                         if (dd > 0)
                         {
-                            hh = (sec - MIN_TO_DAY * dd) / MIN_TO_HOUR;
-                            mm = (sec - MIN_TO_DAY * dd) - (MIN_TO_HOUR * hh);
+                            hh = (minutes - MIN_TO_DAY * dd) / MIN_TO_HOUR;
+                            mm = (minutes - MIN_TO_DAY * dd) - (MIN_TO_HOUR * hh);
                             info.RunTime = string.Format("{0:0} {1:00}:{2:00}", dd, hh, mm);
                         }
                         else
                         {
-                            hh = sec / MIN_TO_HOUR;
-                            mm = sec - (MIN_TO_HOUR * hh);
+                            hh = minutes / MIN_TO_HOUR;
+                            mm = minutes - (MIN_TO_HOUR * hh);
                             info.RunTime = string.Format("{0:00}:{1:00}", hh, mm);
                         }
                     }
@@ -946,18 +944,18 @@ namespace QuaveVex
             try
             {
                 l_f.WriteLine("REPORT_TIME," + lblReportTime.Text);
-                for (int iMpsCnt = 0; iMpsCnt < 4; ++iMpsCnt)
+                for (int iModCnt = 0; iModCnt < 4; ++iModCnt)
                 {
                     for (int iTargetCnt = 0; iTargetCnt < 2; ++iTargetCnt)
                     {
-                        l_f.WriteLine("- MODULE" + (iMpsCnt + 1).ToString() + " TARGET" + (iTargetCnt + 1).ToString());
-                        l_f.WriteLine("S/N," + ListUcMpsInfoMod[iMpsCnt].GetMpsSerialValue(iTargetCnt));
-                        l_f.WriteLine("SWITCH-BANK," + ListUcMpsInfoMod[iMpsCnt].GetMpsBankValue(iTargetCnt));
-                        l_f.WriteLine("HW-VER," + ListUcMpsInfoMod[iMpsCnt].GetMpsHwVerValue(iTargetCnt));
-                        l_f.WriteLine("FPGA-VER," + ListUcMpsInfoMod[iMpsCnt].GetMpsFpgaVerValue(iTargetCnt));
-                        l_f.WriteLine("SW-VER," + ListUcMpsInfoMod[iMpsCnt].GetMpsSwVerValue(iTargetCnt));
-                        l_f.WriteLine("RUN-TIME," + ListUcMpsInfoMod[iMpsCnt].GetMpsRunTimeValue(iTargetCnt));
-                        l_f.WriteLine("MAC-ADDR," + ListUcMpsInfoMod[iMpsCnt].GetMpsMacAddrValue(iTargetCnt));
+                        l_f.WriteLine("- MODULE" + (iModCnt + 1).ToString() + " TARGET" + (iTargetCnt + 1).ToString());
+                        l_f.WriteLine("S/N," + ListUcMpsInfoMod[iModCnt].GetMpsSerialValue(iTargetCnt));
+                        l_f.WriteLine("SWITCH-BANK," + ListUcMpsInfoMod[iModCnt].GetMpsBankValue(iTargetCnt));
+                        l_f.WriteLine("HW-VER," + ListUcMpsInfoMod[iModCnt].GetMpsHwVerValue(iTargetCnt));
+                        l_f.WriteLine("FPGA-VER," + ListUcMpsInfoMod[iModCnt].GetMpsFpgaVerValue(iTargetCnt));
+                        l_f.WriteLine("SW-VER," + ListUcMpsInfoMod[iModCnt].GetMpsSwVerValue(iTargetCnt));
+                        l_f.WriteLine("RUN-TIME," + ListUcMpsInfoMod[iModCnt].GetMpsRunTimeValue(iTargetCnt));
+                        l_f.WriteLine("MAC-ADDR," + ListUcMpsInfoMod[iModCnt].GetMpsMacAddrValue(iTargetCnt));
                     }
                 }
             }

@@ -144,8 +144,7 @@ namespace QuaveVex                           // ver21 add "LF"連接
                     string dt = strbuf[0] + "/" + strbuf[1] + "/" + strbuf[2];
                     if (checkDate(dt) == "")
                     {
-                        String rcv_min = dtPickNowDate.MinDate.ToString("yyyy/MM/dd");
-                        dt = rcv_min;
+                        dt = dtPickNowDate.MinDate.ToString("yyyy/MM/dd");
                     }
 
                     dtPickNowDate.Value = DateTime.Parse(dt);
@@ -197,7 +196,6 @@ namespace QuaveVex                           // ver21 add "LF"連接
             #endregion
 
             #region Beep Query Cmd
-            string rcv_tmp = "";
             cmbModuleNo.Items.Clear();
             List<Label> lbl_trm = new List<Label>() { lblDelTrmM1, lblDelTrmM2, lblDelTrmM3, lblDelTrmM4 };
             bool b_onoff = false;
@@ -276,12 +274,10 @@ namespace QuaveVex                           // ver21 add "LF"連接
 
 
             #region GPIB
-            rcv_tmp = "1,1,1,1";
             rslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModule], "GPIBADDRALL?", out rcv);
             if (rslt)
             {
-                rcv_tmp = rcv;
-                string[] strBuf = rcv_tmp.Split(',');
+                string[] strBuf = rcv.Split(',');
                 if (strBuf.Length != 4)
                 {
                     rslt = false;
@@ -388,7 +384,7 @@ namespace QuaveVex                           // ver21 add "LF"連接
 
             string rcv = "";
             bool rslt = true;
-            string str2 = "";
+            string sdt = "";
             string checkrcv = "";
 
             checkrcv = checkDate(dtPickNowDate.Value.ToString("yyyy/MM/dd"));
@@ -403,12 +399,12 @@ namespace QuaveVex                           // ver21 add "LF"連接
                 return;
             }
 
-            str2 += dtPickNowDate.Value.Year.ToString().PadLeft(4, '0') + ",";
-            str2 += dtPickNowDate.Value.Month.ToString().PadLeft(2, '0') + ",";
-            str2 += dtPickNowDate.Value.Day.ToString().PadLeft(2, '0') + ",";
-            str2 += numUpDownH.Value.ToString().PadLeft(2, '0') + ",";
-            str2 += numUpDownM.Value.ToString().PadLeft(2, '0') + ",";
-            str2 += "00".PadLeft(2, '0');
+            sdt += dtPickNowDate.Value.Year.ToString().PadLeft(4, '0') + ",";
+            sdt += dtPickNowDate.Value.Month.ToString().PadLeft(2, '0') + ",";
+            sdt += dtPickNowDate.Value.Day.ToString().PadLeft(2, '0') + ",";
+            sdt += numUpDownH.Value.ToString().PadLeft(2, '0') + ",";
+            sdt += numUpDownM.Value.ToString().PadLeft(2, '0') + ",";
+            sdt += "00".PadLeft(2, '0');
 
             if (!Common.FindFirstModuleNo(ref ComOpenParam, ref FirstModule))
             {
@@ -416,17 +412,17 @@ namespace QuaveVex                           // ver21 add "LF"連接
                 return;
             }
 
-            Form1.WriteTraceLog("SET TIME", "btnDateTimeSet_Click", " SET TIME=" + str2);
-            rslt = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[FirstModule], "DATETIME", new string[] { str2 });
+            Form1.WriteTraceLog("SET TIME", "btnDateTimeSet_Click", " SET TIME=" + sdt);
+            rslt = NIVISA.Instatnce.ComAutoWrite(ComOpenParam[FirstModule], "DATETIME", new string[] { sdt });
             rslt = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[FirstModule], "DATETIME?", out rcv);
 
             if (rslt)
             {
                 string tmp = rcv.Substring(0, rcv.Length - 2) + "00";
 
-                if (tmp != str2)
+                if (tmp != sdt)
                 {
-                    MessageBox.Show(string.Format("Network Error: Command (DATETIME {0})", str2)
+                    MessageBox.Show(string.Format("Network Error: Command (DATETIME {0})", sdt)
                                   , "Message"
                                   , MessageBoxButtons.OK, MessageBoxIcon.Error);
                     rslt = false;
@@ -603,7 +599,7 @@ namespace QuaveVex                           // ver21 add "LF"連接
             bool rslt = true;
             bool rtnFlag = false;
             string rcv = "";
-            int _chk = 0;
+            int _len = 0;
 
 
             // Check
@@ -636,8 +632,8 @@ namespace QuaveVex                           // ver21 add "LF"連接
                 return;
             }
 
-            _chk = cmbModuleNo.Text.Length;
-            int _num = int.Parse(cmbModuleNo.Text.Substring(_chk - 1, 1)) - 1;
+            _len = cmbModuleNo.Text.Length;
+            int _num = int.Parse(cmbModuleNo.Text.Substring(_len - 1, 1)) - 1;
 
 
             if (this.RefAdjustData.Version[_num] < VerStep21)
@@ -740,32 +736,32 @@ namespace QuaveVex                           // ver21 add "LF"連接
 
         private void cmbModuleNo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string rcv = "";
-            string rcv_buf = "";
+            string sModule = "";
+            string sDel = "";
 
-            rcv = cmbModuleNo.Text;
+            sModule = cmbModuleNo.Text;
 
-            if (rcv == "Module 1")
+            if (sModule == "Module 1")
             {
-                rcv_buf = lblDelTrmM1.Text;
+                sDel = lblDelTrmM1.Text;
             }
-            else if (rcv == "Module 2")
+            else if (sModule == "Module 2")
             {
-                rcv_buf = lblDelTrmM2.Text;
+                sDel = lblDelTrmM2.Text;
             }
-            else if (rcv == "Module 3")
+            else if (sModule == "Module 3")
             {
-                rcv_buf = lblDelTrmM3.Text;
+                sDel = lblDelTrmM3.Text;
             }
-            else if (rcv == "Module 4")
+            else if (sModule == "Module 4")
             {
-                rcv_buf = lblDelTrmM4.Text;
+                sDel = lblDelTrmM4.Text;
             }
             else
             {
-                rcv_buf = "CRLF";
+                sDel = "CRLF";
             }
-            cmbTerm.Text = rcv_buf;
+            cmbTerm.Text = sDel;
         }
 
         // 入力される文字チェック

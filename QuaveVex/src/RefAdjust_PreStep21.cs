@@ -17,7 +17,7 @@ namespace QuaveVex
         public delegate void delClickIF();
 
         public delClickIF dgClickIF;
-        public RefAdjust_PreStep21.stRefAdj RefAdjustData;
+        public stRefAdj RefAdjustData;
         public NIVISA.ComOpenData[] ComOpenParam = new NIVISA.ComOpenData[4];
         int FirstModule;
 
@@ -175,8 +175,8 @@ namespace QuaveVex
 
 
             string StrBuf2 = "";
-            List<Label> ldi = new List<Label>(new Label[] {lblGpibAddrM1,lblGpibAddrM2,lblGpibAddrM3,lblGpibAddrM4});
-            List<Label> ldd = new List<Label>(new Label[] {lblDelTrmM1,lblDelTrmM2,lblDelTrmM3,lblDelTrmM4} );
+            List<Label> lbl_gpib = new List<Label>(new Label[] {lblGpibAddrM1,lblGpibAddrM2,lblGpibAddrM3,lblGpibAddrM4});
+            List<Label> lbl_trm = new List<Label>(new Label[] {lblDelTrmM1,lblDelTrmM2,lblDelTrmM3,lblDelTrmM4} );
             cmbModuleNo.Items.Clear();
 
             bool bbuf = false;
@@ -202,24 +202,24 @@ namespace QuaveVex
 
                     if (ComOpenParam[i].ModuleNo < 0) 
                     {
-                        ldi[i].Text = "";
-                        ldd[i].Text = "";
+                        lbl_gpib[i].Text = "";
+                        lbl_trm[i].Text = "";
                     }
                     else
                     {
                         bRes = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[i], "GPIBADDR?", out StrBuf2);
                         if (!bRes) return;
-                        ldi[i].Text = StrBuf2;
+                        lbl_gpib[i].Text = StrBuf2;
                         bRes = NIVISA.Instatnce.ComAutoQuery(ComOpenParam[i], "TRM?", out StrBuf2);
                         if (!bRes) return;
-                        ldd[i].Text = StrBuf2;
+                        lbl_trm[i].Text = StrBuf2;
 
                         cmbModuleNo.Items.Add("Module " + (i+1).ToString());
                         if (cmbModuleNo.Text =="")
                         {
                             cmbModuleNo.Text = "Module " + (i + 1).ToString();
-                            numUpDownGpibAddr.Value = int.Parse(ldi[i].Text);
-                            cmbTerm.Text = ldd[i].Text;
+                            numUpDownGpibAddr.Value = int.Parse(lbl_gpib[i].Text);
+                            cmbTerm.Text = lbl_trm[i].Text;
                         }
 
                     }
